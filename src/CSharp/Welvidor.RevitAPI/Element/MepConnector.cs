@@ -1,0 +1,10 @@
+namespace Welvidor.RevitAPI.Element
+{
+    public class MepConnector
+    {
+        public MepConnector()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,69 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+
+using Autodesk.Revit.DB;
+
+namespace Welvidor.RevitAPI.Geometry
+{
+	public sealed class DistanceComparer : IComparer<XYZ>, IComparer
+	{
+		private XYZ refPoint;
+		private ListSortDirection sortDirection;
+
+        public DistanceComparer(XYZ point, ListSortDirection dir)
+        {
+            refPoint      = point;
+            sortDirection = dir;
+        }
+
+        public int Compare(object a, object b)
+        {
+            XYZ x = (XYZ)a;
+            XYZ y = (XYZ)b;
+
+            return Compare(x, y);
+        }
+
+        #region IComparer.Compare
+
+		public int Compare(XYZ a, XYZ b)
+		{
+			var distX = refPoint.DistanceTo(a);
+			var distY = refPoint.DistanceTo(b);
+			int res = 0;
+
+			if (distX > distY)
+			{
+				res = 1;
+			}
+			else if (distX == distY)
+			{
+				res = 0;
+			}
+			else
+			{
+				res = -1;
+			}
+
+			if(ListSortDirection.Descending == sortDirection)
+			{
+				return res;
+			}
+			else
+			{
+				if(res > 0)
+				{
+					res = -1;
+				}
+				else if(res < 0)
+				{
+					res = 1;
+				}
+			}
+
+			return res;
+		}
+		#endregion
+	}
+}

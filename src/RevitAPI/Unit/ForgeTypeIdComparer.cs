@@ -1,0 +1,24 @@
+using System.Collections;
+using System.Collections.Generic;
+using Autodesk.Revit.DB;
+
+namespace Welvidor.RevitAPI.Unit
+{
+  public class ForgeTypeIdComparer : IComparer, IComparer<ForgeTypeId>
+  {
+    public int Compare(object x, object y)
+    {
+      ForgeTypeId u = x as ForgeTypeId;
+      ForgeTypeId v = y as ForgeTypeId;
+      return Compare(u, v);
+    }
+    public int Compare(ForgeTypeId x, ForgeTypeId y)
+    {
+      if ((x == null) && (y == null)) { return 0; }
+      if ((x == null)) { return -1; }
+      if ((y == null)) { return 1; }
+      if (ReferenceEquals(x, y)) { return 0; }
+      return string.CompareOrdinal(x.TypeId, y.TypeId);
+    }
+  }
+}

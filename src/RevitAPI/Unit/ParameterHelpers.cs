@@ -1,0 +1,16 @@
+using Autodesk.Revit.DB;
+
+namespace Welvidor.RevitAPI.Unit
+{
+  public class ParameterHelpers
+  {
+    public static ForgeTypeId GetUnitTypeId(Parameter p)
+    {
+      return p.GetUnitTypeId();
+    }
+    public static ForgeTypeId GetSpecTypeId(Definition d)
+    {
+      return d.GetDataType();
+    }
+  }
+}

@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+
+using Autodesk.Revit.DB;
+
+using Welvidor.RevitAPI.Element;
+
+namespace Welvidor.RevitAPI.IFC
+{
+  public class ElementIfcGuidMap
+  {
+    private Dictionary<string, ElementId> elementIfGuidMap = null;
+    private Document document = null;
+
+    public ElementIfcGuidMap(Document doc)
+    {
+      this.document = doc;
+      this.elementIfGuidMap = new System.Collections.Generic.Dictionary<string, ElementId>();
+      foreach (Autodesk.Revit.DB.Element element in Welvidor.RevitAPI.Element.ElementIter.ElementInstances(doc))
+      {
+        this.elementIfGuidMap.Add(IfcGuid.IfcGUID(element), element.Id);
+      }
+    }
+
+    public ElementIfcGuidMap(Document doc, BuiltInCategory category)
+    {
+      this.document = doc;
+      this.elementIfGuidMap = new Dictionary<string, ElementId>();
+      foreach (Autodesk.Revit.DB.Element element in ElementIter.ElementInstances(doc, category))
+      {
+        this.elementIfGuidMap.Add(IfcGuid.IfcGUID(element), element.Id);
+      }
+    }
+
+    public ElementId GetElementId(string ifcGuid)
+    {
+      ElementId elementId = null;
+      if (this.elementIfGuidMap.TryGetValue(ifcGuid, out elementId))
+      {
+        return elementId;
+      }
+      return null;
+    }
+
+    public Autodesk.Revit.DB.Element GetElement(string ifcGuid)
+    {
+      ElementId elementId = null;
+      if (this.elementIfGuidMap.TryGetValue(ifcGuid, out elementId))
+      {
+        return this.document.GetElement(elementId);
+      }
+      return null;
+    }
+  }
+}
