@@ -5,7 +5,7 @@ namespace Welvidor.RevitAPI.Common
     /// <summary>
     /// Represents a dimension extent with dimensions and length.
     /// </summary>
-    public struct DimensionExtent
+    public struct DimensionExtent : IDimensional
     {
         /// <summary>
         /// Initializes a new instance of the DimensionExtent struct with the specified dimension data and length.

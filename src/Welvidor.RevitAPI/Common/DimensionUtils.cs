@@ -1,5 +1,6 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Mechanical;
+using Welvidor.RevitAPI.Mechanical;
 
 namespace Welvidor.RevitAPI.Common
 {
