@@ -18,6 +18,10 @@ namespace Autodesk.Revit.DB
         public Document Document { get; }
     }
 
+    public partial class Location
+    {
+    }
+
     public partial class Category
     {
         public Category(string name)
