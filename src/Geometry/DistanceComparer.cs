@@ -46,7 +46,7 @@ namespace Welvidor.RevitAPI.Geometry
 				res = -1;
 			}
 
-			if(ListSortDirection.Descending == sortDirection)
+			if(ListSortDirection.Ascending == sortDirection)
 			{
 				return res;
 			}

@@ -12,12 +12,12 @@ namespace Welvidor.RevitAPI.Geometry
 		public static BoundingBoxXYZ Get_BoundingBox(CurveLoop curveLoop)
 		{
 			BoundingBoxXYZ bbox = new BoundingBoxXYZ();
-			Double minX = 1000;
-			Double minY = 1000;
-			Double minZ = 1000;
-			Double maxX = -1000;
-			Double maxY = -1000;
-			Double maxZ = -1000;
+			Double minX = double.MaxValue;
+			Double minY = double.MaxValue;
+			Double minZ = double.MaxValue;
+			Double maxX = double.MinValue;
+			Double maxY = double.MinValue;
+			Double maxZ = double.MinValue;
 
 			CurveLoopIterator curveIterator = curveLoop.GetCurveLoopIterator();
 			while(curveIterator.MoveNext())
