@@ -62,7 +62,7 @@ namespace Welvidor.RevitAPI.Geometry
 
         return GeometryCreationUtilities.CreateExtrusionGeometry(new List<CurveLoop>() { loop }, LengthDir, Length);
       }
-      catch (System.ArgumentException)
+      catch (Autodesk.Revit.Exceptions.ArgumentException)
       {
       }
       return null;
