@@ -1,7 +1,352 @@
-// Stand-in for part of the Revit API (MEP: connectors, systems, system types), written from this library's calls.
+// Stand-in for part of the Revit API (MEP: connectors, systems, system types, circuits), written from this
+// library's calls. A system holds its member elements; a circuit also knows the panel that feeds it.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using Autodesk.Revit.DB.Electrical;
+using Autodesk.Revit.DB.Mechanical;
+using Autodesk.Revit.DB.Plumbing;
+
+namespace Autodesk.Revit.DB
+{
+    public class ElementSet : IEnumerable
+    {
+        private readonly List<Element> elements = new List<Element>();
+
+        public int Size => elements.Count;
+
+        public bool IsEmpty => elements.Count == 0;
+
+        public bool Contains(Element element) => elements.Contains(element);
+
+        public bool Insert(Element element)
+        {
+            if (elements.Contains(element))
+            {
+                return false;
+            }
+            elements.Add(element);
+            return true;
+        }
+
+        public IEnumerator GetEnumerator() => elements.GetEnumerator();
+    }
+
+    // Duct and pipe system types share their numbers with these.
+    public enum MEPSystemClassification
+    {
+        UndefinedSystemClassification = 0,
+        SupplyAir = 1,
+        ReturnAir = 2,
+        ExhaustAir = 3,
+        SupplyHydronic = 7,
+        ReturnHydronic = 8,
+        DomesticHotWater = 9,
+        DomesticColdWater = 10,
+        Sanitary = 16,
+    }
+
+    // Physical covers End and Curve.
+    [Flags]
+    public enum ConnectorType
+    {
+        Invalid = 0,
+        End = 1,
+        Curve = 2,
+        Physical = End | Curve,
+        Logical = 16,
+    }
+
+    public enum Domain
+    {
+        DomainUndefined = 0,
+        DomainHvac = 1,
+        DomainPiping = 3,
+        DomainElectrical = 2,
+    }
+
+    public partial class Connector
+    {
+        private DuctSystemType ductSystemType;
+        private PipeSystemType pipeSystemType;
+
+        public Connector(ConnectorManager manager, ConnectorType connectorType, Domain domain, XYZ origin)
+        {
+            ConnectorManager = manager;
+            ConnectorType = connectorType;
+            Domain = domain;
+            Origin = origin;
+            Id = manager.Connectors.Size;
+            manager.Connectors.Insert(this);
+        }
+
+        public ConnectorManager ConnectorManager { get; }
+
+        public Element Owner => ConnectorManager.Owner;
+
+        public int Id { get; }
+
+        public ConnectorType ConnectorType { get; }
+
+        public Domain Domain { get; }
+
+        public XYZ Origin { get; set; }
+
+        public DuctSystemType DuctSystemType
+        {
+            get => Domain == Domain.DomainHvac ? ductSystemType : throw new Exceptions.InvalidOperationException("Not a duct connector.");
+            set => ductSystemType = value;
+        }
+
+        public PipeSystemType PipeSystemType
+        {
+            get => Domain == Domain.DomainPiping ? pipeSystemType : throw new Exceptions.InvalidOperationException("Not a pipe connector.");
+            set => pipeSystemType = value;
+        }
+    }
+
+    public class ConnectorSet : IEnumerable
+    {
+        private readonly List<Connector> connectors = new List<Connector>();
+
+        public int Size => connectors.Count;
+
+        public bool IsEmpty => connectors.Count == 0;
+
+        public void Insert(Connector connector)
+        {
+            if (!connectors.Contains(connector))
+            {
+                connectors.Add(connector);
+            }
+        }
+
+        public IEnumerator GetEnumerator() => connectors.GetEnumerator();
+    }
+
+    public partial class ConnectorManager
+    {
+        public ConnectorManager(Element owner)
+        {
+            Owner = owner;
+        }
+
+        public Element Owner { get; }
+
+        public ConnectorSet Connectors { get; } = new ConnectorSet();
+    }
+
+    public partial class MEPModel
+    {
+        private readonly FamilyInstance owner;
+
+        internal MEPModel(FamilyInstance owner)
+        {
+            this.owner = owner;
+            ConnectorManager = new ConnectorManager(owner);
+        }
+
+        public ConnectorManager ConnectorManager { get; }
+
+        // The circuits the element is on, and, for a panel, those it feeds.
+        public ISet<ElectricalSystem> GetElectricalSystems()
+        {
+            return new HashSet<ElectricalSystem>(Circuits().Where(c => c.Contains(owner) || c.BaseEquipment == owner));
+        }
+
+        // The circuits the panel feeds.
+        public ISet<ElectricalSystem> GetAssignedElectricalSystems()
+        {
+            return new HashSet<ElectricalSystem>(Circuits().Where(c => c.BaseEquipment == owner));
+        }
+
+        private IEnumerable<ElectricalSystem> Circuits() => owner.Document.AllElements.OfType<ElectricalSystem>();
+    }
+
+    public partial class FamilyInstance
+    {
+        private MEPModel mepModel;
+
+        public MEPModel MEPModel => mepModel ?? (mepModel = new MEPModel(this));
+    }
+
+    public abstract partial class MEPSystem : Element
+    {
+        private readonly List<Element> members = new List<Element>();
+
+        protected MEPSystem(Document document, BuiltInCategory category) : base(document)
+        {
+            Category = CategoryOf(category);
+        }
+
+        public ElementSet Elements
+        {
+            get
+            {
+                var set = new ElementSet();
+                members.Where(e => e.IsValidObject).ToList().ForEach(e => set.Insert(e));
+                return set;
+            }
+        }
+
+        public bool IsEmpty => !members.Exists(e => e.IsValidObject);
+
+        public override bool CanHaveTypeAssigned() => true;
+
+        public void Add(ElementSet elements)
+        {
+            foreach (Element e in elements)
+            {
+                if (!members.Contains(e))
+                {
+                    members.Add(e);
+                }
+            }
+        }
+
+        internal bool Contains(Element element) => members.Contains(element);
+    }
+
+    public partial class MEPSystemType : ElementType
+    {
+        public MEPSystemType(Document document, string name, BuiltInCategory category, MEPSystemClassification classification) : base(document, name)
+        {
+            Category = CategoryOf(category);
+            SystemClassification = classification;
+        }
+
+        public MEPSystemClassification SystemClassification { get; }
+    }
+
+    public partial class MEPCurve : HostObject
+    {
+        public MEPCurve(Document document, BuiltInCategory category, Curve curve) : base(document)
+        {
+            Category = CategoryOf(category);
+            Location = new LocationCurve(curve);
+            ConnectorManager = new ConnectorManager(this);
+        }
+
+        public ConnectorManager ConnectorManager { get; }
+    }
+}
+
+namespace Autodesk.Revit.DB.Electrical
+{
+    public enum ElectricalSystemType
+    {
+        UndefinedSystemType = 0,
+        Data = 1,
+        PowerCircuit = 2,
+        Telephone = 3,
+        Security = 4,
+        FireAlarm = 5,
+        NurseCall = 6,
+        Controls = 7,
+        Communication = 8,
+        PowerBalanced = 9,
+        PowerUnBalanced = 10,
+    }
+
+    public partial class ElectricalSystem : MEPSystem
+    {
+        private ElectricalSystem(Document document, ElectricalSystemType systemType, BuiltInCategory category) : base(document, category)
+        {
+            SystemType = systemType;
+        }
+
+        // A circuit of the given elements; internal circuits go in their own category.
+        public static ElectricalSystem Create(Document document, IList<ElementId> electricalComponents, ElectricalSystemType electricalSystemType, bool isInternal = false)
+        {
+            var circuit = new ElectricalSystem(document, electricalSystemType,
+                isInternal ? BuiltInCategory.OST_ElectricalInternalCircuits : BuiltInCategory.OST_ElectricalCircuit);
+            var set = new ElementSet();
+            electricalComponents.Select(document.GetElement).ToList().ForEach(e => set.Insert(e));
+            circuit.Add(set);
+            return circuit;
+        }
+
+        public ElectricalSystemType SystemType { get; }
+
+        public FamilyInstance BaseEquipment { get; private set; }
+
+        // Null while the circuit has no panel.
+        public string CircuitNumber { get; set; }
+
+        public int StartSlot { get; set; }
+
+        public string PanelName => BaseEquipment?.Name ?? string.Empty;
+
+        public void SelectPanel(FamilyInstance panel) => BaseEquipment = panel;
+    }
+
+    public partial class Wire : MEPCurve
+    {
+        public Wire(Document document, Curve curve) : base(document, BuiltInCategory.OST_Wire, curve) { }
+
+        // The circuits the wire belongs to.
+        public ISet<ElementId> GetMEPSystems()
+        {
+            return new HashSet<ElementId>(Document.AllElements.OfType<ElectricalSystem>().Where(c => c.Contains(this)).Select(c => c.Id));
+        }
+    }
+}
+
 namespace Autodesk.Revit.DB.Mechanical
 {
     public enum DuctSystemType
     {
+        UndefinedSystemType = 0,
+        SupplyAir = 1,
+        ReturnAir = 2,
+        ExhaustAir = 3,
+    }
+
+    public partial class MechanicalSystem : MEPSystem
+    {
+        public MechanicalSystem(Document document, MechanicalSystemType systemType) : base(document, BuiltInCategory.OST_DuctSystem)
+        {
+            ChangeTypeId(systemType.Id);
+            SystemType = (DuctSystemType)systemType.SystemClassification;
+        }
+
+        public DuctSystemType SystemType { get; }
+    }
+
+    public partial class MechanicalSystemType : MEPSystemType
+    {
+        public MechanicalSystemType(Document document, string name, MEPSystemClassification classification)
+            : base(document, name, BuiltInCategory.OST_DuctSystem, classification) { }
+    }
+}
+
+namespace Autodesk.Revit.DB.Plumbing
+{
+    public enum PipeSystemType
+    {
+        UndefinedSystemType = 0,
+        SupplyHydronic = 7,
+        ReturnHydronic = 8,
+        DomesticHotWater = 9,
+        DomesticColdWater = 10,
+        Sanitary = 16,
+    }
+
+    public partial class PipingSystem : MEPSystem
+    {
+        public PipingSystem(Document document, PipingSystemType systemType) : base(document, BuiltInCategory.OST_PipingSystem)
+        {
+            ChangeTypeId(systemType.Id);
+            SystemType = (PipeSystemType)systemType.SystemClassification;
+        }
+
+        public PipeSystemType SystemType { get; }
+    }
+
+    public partial class PipingSystemType : MEPSystemType
+    {
+        public PipingSystemType(Document document, string name, MEPSystemClassification classification)
+            : base(document, name, BuiltInCategory.OST_PipingSystem, classification) { }
     }
 }

@@ -198,13 +198,45 @@ namespace Autodesk.Revit.DB
         public ForgeTypeId GetSpecTypeId() => specTypeId;
     }
 
+    public class InternalDefinition : Definition
+    {
+        public InternalDefinition(BuiltInParameter builtInParameter, ForgeTypeId dataType = null) : base(builtInParameter.ToString(), dataType)
+        {
+            BuiltInParameter = builtInParameter;
+        }
+
+        public InternalDefinition(string name, ForgeTypeId dataType) : base(name, dataType)
+        {
+            BuiltInParameter = BuiltInParameter.INVALID;
+        }
+
+        public BuiltInParameter BuiltInParameter { get; }
+    }
+
     public partial class Parameter
     {
+        private object value;
+
+        // A parameter made with an element joins it.
         public Parameter(Element element, Definition definition, StorageType storageType)
         {
             Element = element;
             Definition = definition;
             StorageType = storageType;
+            element?.AddParameter(this);
+        }
+
+        public Parameter(Element element, BuiltInParameter builtInParameter, StorageType storageType)
+            : this(element, new InternalDefinition(builtInParameter), storageType)
+        {
+        }
+
+        // A value the element computes (the type id); it belongs to no element's list.
+        internal Parameter(Definition definition, ElementId value)
+        {
+            Definition = definition;
+            StorageType = StorageType.ElementId;
+            this.value = value;
         }
 
         public Element Element { get; }
@@ -212,6 +244,45 @@ namespace Autodesk.Revit.DB
         public Definition Definition { get; }
 
         public StorageType StorageType { get; }
+
+        public bool IsReadOnly { get; set; }
+
+        public bool HasValue => value != null;
+
+        public ElementId Id => Definition is InternalDefinition d ? new ElementId(d.BuiltInParameter) : ElementId.InvalidElementId;
+
+        public double AsDouble() => value is double d ? d : 0.0;
+
+        public int AsInteger() => value is int i ? i : 0;
+
+        public string AsString() => value as string;
+
+        public ElementId AsElementId() => value as ElementId ?? ElementId.InvalidElementId;
+
+        public string AsValueString()
+        {
+            switch (StorageType)
+            {
+                case StorageType.Double:
+                    return UnitUtils.IsMeasurableSpec(Definition.GetDataType()) && Element != null
+                        ? UnitUtils.ConvertFromInternalUnits(AsDouble(), GetUnitTypeId()).ToString(System.Globalization.CultureInfo.InvariantCulture)
+                        : AsDouble().ToString(System.Globalization.CultureInfo.InvariantCulture);
+                case StorageType.Integer:
+                    return AsInteger().ToString();
+                case StorageType.ElementId:
+                    return AsElementId().ToString();
+                default:
+                    return AsString();
+            }
+        }
+
+        public bool Set(double value) => Store(StorageType.Double, value);
+
+        public bool Set(int value) => Store(StorageType.Integer, value);
+
+        public bool Set(string value) => Store(StorageType.String, value);
+
+        public bool Set(ElementId value) => Store(StorageType.ElementId, value);
 
         // The unit the document shows this parameter's value in.
         public ForgeTypeId GetUnitTypeId()
@@ -221,6 +292,21 @@ namespace Autodesk.Revit.DB
                 throw new Exceptions.InvalidOperationException("The parameter has no unit.");
             }
             return Element.Document.GetUnits().GetFormatOptions(Definition.GetDataType()).GetUnitTypeId();
+        }
+
+        // False when the value is not of the parameter's storage type.
+        private bool Store(StorageType type, object newValue)
+        {
+            if (IsReadOnly)
+            {
+                throw new Exceptions.InvalidOperationException("The parameter is read-only.");
+            }
+            if (type != StorageType)
+            {
+                return false;
+            }
+            value = newValue;
+            return true;
         }
     }
 }

@@ -138,9 +138,15 @@ public class GeometryTests
         Near(new XYZ(0, 2, 1), turned.Max);
     }
 
+    [System.Runtime.InteropServices.DllImport("libX11.so.6")]
+    private static extern IntPtr XOpenDisplay(string display);
+
     [Fact]
     public void ScaledRectangleIsUnchangedAt96Dpi()
     {
+        // System.Drawing connects to the X server, drops the connection and connects again; a connection of our
+        // own, kept open, stops Xvfb from resetting in between and refusing the second one.
+        XOpenDisplay(null);
         Rectangle scaled = new Rectangle(10, 20, 110, 220).GetScaledRectangle();
 
         Assert.Equal(new[] { 10, 20, 110, 220 }, new[] { scaled.Left, scaled.Top, scaled.Right, scaled.Bottom });

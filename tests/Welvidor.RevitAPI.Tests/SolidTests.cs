@@ -117,4 +117,63 @@ public class SolidTests
         Assert.True(byPoint.IsMatching(away, new XYZ(2, 0, 0), 0.01));
         Assert.False(byPoint.IsMatching(inside, new XYZ(5, 0, 0), 0.01));
     }
+
+    [Fact]
+    public void DirectShapeBuilderMakesShapesAndPaintsThem()
+    {
+        var doc = new Document();
+
+        DirectShape line = DirectShapeBuilder.CreateLineBased(doc, Line.CreateBound(XYZ.Zero, new XYZ(3, 0, 0)));
+        Curve shown = Assert.IsAssignableFrom<Curve>(Assert.Single(line.get_Geometry(new Options())));
+        GeometryTests.Near(new XYZ(3, 0, 0), shown.GetEndPoint(1));
+        Assert.Equal(BuiltInCategory.OST_Lines, (BuiltInCategory)line.Category.Id.IntegerValue);
+        Assert.Null(DirectShapeBuilder.CreateLineBased(doc, XYZ.Zero, XYZ.Zero));
+        DirectShape arc = DirectShapeBuilder.CreateArcBased(doc, new[] { Tuple.Create(new XYZ(1, 0, 0), new XYZ(-1, 0, 0), new XYZ(0, 1, 0)) }, BuiltInCategory.OST_GenericModel);
+        GeometryTests.Near(XYZ.Zero, Assert.IsType<Arc>(Assert.Single(arc.get_Geometry(new Options()))).Center);
+
+        DirectShape box = DirectShapeBuilder.CreateSolidBased(doc, BoxAt(0, 1), BuiltInCategory.OST_GenericModel);
+        Solid solid = Assert.IsType<Solid>(Assert.Single(box.get_Geometry(new Options())));
+        var material = new ElementId(4242);
+        DirectShapeBuilder.ApplyMaterial(box, material);
+        Assert.Equal(6, solid.Faces.Size);
+        Assert.All(solid.Faces.Cast<Face>(), face => Assert.Equal(material, doc.GetPaintedMaterial(box.Id, face)));
+    }
+
+    [Fact]
+    public void CurvesAndSolidsComeOutOfNestedInstancesInPlace()
+    {
+        var doc = new Document();
+        var symbol = new FamilySymbol(new Family(doc, "Rack", BuiltInCategory.OST_GenericModel), "Rack");
+        var nested = new GeometryElement(new GeometryObject[] { Line.CreateBound(XYZ.Zero, XYZ.BasisX) });
+        symbol.SetShape(new GeometryObject[] { BoxAt(0, 1), new GeometryInstance(nested, Transform.CreateTranslation(new XYZ(0, 5, 0))) });
+        var instance = new FamilyInstance(symbol, new LocationPoint(new XYZ(10, 0, 0)));
+        var curves = new CurveArray();
+        var solids = new List<Solid>();
+
+        GeometryUtils.CurvesAndSolidsFromInstance(instance.get_Geometry(new Options()), ref curves, ref solids);
+
+        Curve curve = Assert.Single(curves.Cast<Curve>());
+        GeometryTests.Near(new XYZ(10, 5, 0), curve.GetEndPoint(0));
+        GeometryTests.Near(new XYZ(11, 5, 0), curve.GetEndPoint(1));
+        Assert.Equal(4, Assert.Single(solids).Volume, 9);
+        Assert.True(Assert.Single(solids).IsPointInsideSolid(new XYZ(10.5, 0, 0)));
+    }
+
+    [Fact]
+    public void SearchCircleLeavesOutElementsInTheBoxButOutsideTheCylinder()
+    {
+        var doc = new Document();
+        var view = new View(doc, ViewType.FloorPlan);
+        var cylinder = new Cylinder(XYZ.Zero, XYZ.BasisZ, 1, 2);
+        var categories = new List<BuiltInCategory> { BuiltInCategory.OST_GenericModel };
+        DirectShape corner = DirectShapeBuilder.CreateSolidBased(doc, new Box(0.1, 0.1, 0.1, new XYZ(0.9, 0.9, 1), XYZ.BasisX, XYZ.BasisY).CreateSolid(), BuiltInCategory.OST_GenericModel);
+
+        Assert.Empty(doc.ElementInstancesInSearchCircle(cylinder, BuiltInCategory.OST_GenericModel, true));
+        Assert.Empty(doc.ElementInstancesInSearchCircle(view, cylinder, categories, true));
+
+        DirectShape centre = DirectShapeBuilder.CreateSolidBased(doc, new Box(0.2, 0.2, 0.2, new XYZ(0, 0, 1), XYZ.BasisX, XYZ.BasisY).CreateSolid(), BuiltInCategory.OST_GenericModel);
+        Assert.Equal(new[] { centre }, doc.ElementInstancesInSearchCircle(cylinder, BuiltInCategory.OST_GenericModel, true));
+        Assert.Equal(new[] { centre }, doc.ElementInstancesInSearchCircle(view, cylinder, categories, true));
+        Assert.Empty(doc.ElementInstancesInSearchCircle(cylinder, BuiltInCategory.OST_GenericModel));
+    }
 }

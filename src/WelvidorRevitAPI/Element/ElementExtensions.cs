@@ -6,6 +6,7 @@ using System.Linq;
 
 namespace Welvidor.RevitAPI.Element
 {
+    using View = Autodesk.Revit.DB.View;
     /// <summary>
     /// Class Element extension methods.
     /// </summary>

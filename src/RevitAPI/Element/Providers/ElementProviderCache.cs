@@ -26,7 +26,7 @@ namespace Welvidor.RevitAPI.Element.Providers
             get
             {
                 if (elements == null)
-                    elements = provider.Elements;
+                    elements = new List<DB.Element>(provider.Elements);
                 return elements;
             }
         }
