@@ -98,6 +98,8 @@ namespace Autodesk.Revit.DB
 
         public Application Application { get; }
 
+        public bool IsValidObject { get; private set; } = true;
+
         public string PathName { get; set; }
 
         public string Title => PathName.Length == 0 ? "Project" + number : System.IO.Path.GetFileNameWithoutExtension(PathName);
@@ -109,6 +111,14 @@ namespace Autodesk.Revit.DB
         public View ActiveView { get; set; }
 
         public Units GetUnits() => units;
+
+        // Closes the document: it leaves the application's open documents and is no longer valid.
+        public bool Close(bool saveModified)
+        {
+            Application.Documents.Erase(this);
+            IsValidObject = false;
+            return true;
+        }
 
         public Element GetElement(ElementId id)
         {
@@ -614,6 +624,13 @@ namespace Autodesk.Revit.DB
 
         public ElementId ViewTemplateId { get; set; } = ElementId.InvalidElementId;
 
+        // Towards the viewer, and the screen's right and up, in model coordinates.
+        public XYZ ViewDirection { get; set; } = XYZ.BasisZ;
+
+        public XYZ RightDirection { get; set; } = XYZ.BasisX;
+
+        public XYZ UpDirection { get; set; } = XYZ.BasisY;
+
         public override bool CanHaveTypeAssigned() => true;
 
         public void HideElements(ICollection<ElementId> elementIds) => hidden.UnionWith(elementIds);
@@ -713,6 +730,20 @@ namespace Autodesk.Revit.DB
         private ProjectInfo projectInfo;
 
         public ProjectInfo ProjectInformation => projectInfo != null && projectInfo.IsValidObject ? projectInfo : (projectInfo = new ProjectInfo(this));
+    }
+
+    public partial class SketchPlane : Element
+    {
+        private readonly Plane plane;
+
+        private SketchPlane(Document document, Plane plane) : base(document)
+        {
+            this.plane = plane;
+        }
+
+        public static SketchPlane Create(Document document, Plane plane) => new SketchPlane(document, plane);
+
+        public Plane GetPlane() => plane;
     }
 
     public partial class SpatialElement : Element
