@@ -2,6 +2,7 @@ using Autodesk.Revit.DB;
 
 namespace Welvidor.RevitAPI.Common
 {
+    using View = Autodesk.Revit.DB.View;
     /// <summary>
     /// Draws visual representations of points.
     /// </summary>
@@ -25,8 +26,8 @@ namespace Welvidor.RevitAPI.Common
                     if (createTransaction)
                         tr.Start();
                     var radiusFeet = UnitUtils.ConvertToInternalUnits(radius_mm, UnitTypeId.Millimeters);
-                    var arc = Arc.Create(point, radiusFeet, 0, 2 * System.Math.PI, doc.ActiveView.RightDirection, doc.ActiveView.UpDirection);
-                    detCurve = doc.Create.NewDetailCurve(doc.ActiveView, arc);
+                    var arc = Arc.Create(point, radiusFeet, 0, 2 * System.Math.PI, this.view.RightDirection, this.view.UpDirection);
+                    detCurve = doc.Create.NewDetailCurve(this.view, arc);
                     if (createTransaction)
                         tr.Commit();
                 }

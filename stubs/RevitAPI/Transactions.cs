@@ -32,6 +32,8 @@ namespace Autodesk.Revit.DB
             openScopes.Add(scope);
         }
 
+        internal bool IsInnermost(TransactionScope scope) => openScopes.Count > 0 && openScopes[openScopes.Count - 1] == scope;
+
         internal void CloseScope(TransactionScope scope, bool commit)
         {
             if (openScopes.Count == 0 || openScopes[openScopes.Count - 1] != scope)
@@ -140,6 +142,11 @@ namespace Autodesk.Revit.DB
             if (status != TransactionStatus.Started)
             {
                 throw new Exceptions.InvalidOperationException("It has not been started, or has ended.");
+            }
+            // One opened inside it and still open keeps it from ending: it stays started.
+            if (!document.IsInnermost(this))
+            {
+                return status;
             }
             document.CloseScope(this, commit);
             return status = commit ? TransactionStatus.Committed : TransactionStatus.RolledBack;

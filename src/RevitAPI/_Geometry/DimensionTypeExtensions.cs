@@ -47,7 +47,7 @@ namespace Welvidor.RevitAPI.Geometry
             Parameter p = dimensionType.get_Parameter(BuiltInParameter.LINE_COLOR);
             if (p != null && !p.IsReadOnly)
             {
-                p.Set(colorCode);
+                p.Set((int)colorCode);
             }
         }
 

@@ -71,7 +71,7 @@ namespace Welvidor.RevitAPI.Document
         /// <returns>The transaction status.</returns>
         public TransactionStatus Start(string transGroupName)
         {
-            if (tranGroups.Values.Select(tg => tg.Start(transGroupName)).All(st => st == TransactionStatus.Started))
+            if (tranGroups.Values.Select(tg => tg.Start(transGroupName)).ToList().All(st => st == TransactionStatus.Started))
             {
                 return TransactionStatus.Started;
             }
@@ -85,7 +85,7 @@ namespace Welvidor.RevitAPI.Document
         /// <returns>The transaction status.</returns>
         public TransactionStatus Start()
         {
-            if (tranGroups.Values.Select(tg => tg.Start()).All(st => st == TransactionStatus.Started))
+            if (tranGroups.Values.Select(tg => tg.Start()).ToList().All(st => st == TransactionStatus.Started))
             {
                 return TransactionStatus.Started;
             }
@@ -99,7 +99,7 @@ namespace Welvidor.RevitAPI.Document
         /// <returns>The transaction status.</returns>
         public TransactionStatus Commit()
         {
-            if (tranGroups.Values.Select(tg => tg.Commit()).All(st => st == TransactionStatus.Committed))
+            if (tranGroups.Values.Select(tg => tg.Commit()).ToList().All(st => st == TransactionStatus.Committed))
             {
                 return TransactionStatus.Committed;
             }
@@ -113,7 +113,7 @@ namespace Welvidor.RevitAPI.Document
         /// <returns>The transaction status.</returns>
         public TransactionStatus Assimilate()
         {
-            if (tranGroups.Values.Select(tg => tg.Assimilate()).All(st => st == TransactionStatus.Committed))
+            if (tranGroups.Values.Select(tg => tg.Assimilate()).ToList().All(st => st == TransactionStatus.Committed))
             {
                 return TransactionStatus.Committed;
             }
@@ -127,7 +127,7 @@ namespace Welvidor.RevitAPI.Document
         /// <returns>The transaction status.</returns>
         public TransactionStatus RollBack()
         {
-            if (tranGroups.Values.Select(tg => tg.RollBack()).All(st => st == TransactionStatus.RolledBack))
+            if (tranGroups.Values.Select(tg => tg.RollBack()).ToList().All(st => st == TransactionStatus.RolledBack))
             {
                 return TransactionStatus.RolledBack;
             }
