@@ -1,5 +1,5 @@
 // Stand-in for part of the Revit API (MEP: connectors, systems, system types, circuits), written from this
-// library's calls. A system holds its member elements; a circuit also knows the panel that feeds it.
+// library's calls. A system holds its member elements; a circuit also knows the panel that feeds it and its slot there.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -66,24 +66,53 @@ namespace Autodesk.Revit.DB
         DomainElectrical = 2,
     }
 
+    // A family's connectors are defined on its symbol; each instance gets its own copies, placed by the instance.
+    // An MEPCurve or fabrication part has an End connector at each end of its location curve, pointing outwards.
+    // A duct or pipe connector reports the system type of the system its owner is in, else its own.
     public partial class Connector
     {
+        private readonly ConnectorSet allRefs = new ConnectorSet();
+        private readonly Transform frame;
+        private readonly int curveEnd = -1;
         private DuctSystemType ductSystemType;
         private PipeSystemType pipeSystemType;
 
-        public Connector(ConnectorManager manager, ConnectorType connectorType, Domain domain, XYZ origin)
+        // A connector of the symbol's family at origin, pointing along direction (in the family's coordinates).
+        public Connector(FamilySymbol symbol, ConnectorType connectorType, Domain domain, XYZ origin, XYZ direction)
+            : this(null, symbol.ConnectorDefinitions.Count, connectorType, domain)
+        {
+            frame = FrameAt(origin, direction);
+            symbol.ConnectorDefinitions.Add(this);
+        }
+
+        // An instance's copy of its family's connector.
+        internal Connector(ConnectorManager manager, Connector definition) : this(manager, definition.Id, definition.ConnectorType, definition.Domain)
+        {
+            frame = definition.frame;
+            Shape = definition.Shape;
+            IsPrimary = definition.IsPrimary;
+            ductSystemType = definition.ductSystemType;
+            pipeSystemType = definition.pipeSystemType;
+        }
+
+        // The connector at end 0 or 1 of the owner's location curve.
+        internal Connector(ConnectorManager manager, int end, Domain domain) : this(manager, end, ConnectorType.End, domain)
+        {
+            curveEnd = end;
+        }
+
+        private Connector(ConnectorManager manager, int id, ConnectorType connectorType, Domain domain)
         {
             ConnectorManager = manager;
+            Id = id;
             ConnectorType = connectorType;
             Domain = domain;
-            Origin = origin;
-            Id = manager.Connectors.Size;
-            manager.Connectors.Insert(this);
+            manager?.Connectors.Insert(this);
         }
 
         public ConnectorManager ConnectorManager { get; }
 
-        public Element Owner => ConnectorManager.Owner;
+        public Element Owner => ConnectorManager?.Owner;
 
         public int Id { get; }
 
@@ -91,19 +120,75 @@ namespace Autodesk.Revit.DB
 
         public Domain Domain { get; }
 
-        public XYZ Origin { get; set; }
+        public ConnectorProfileType Shape { get; set; } = ConnectorProfileType.Round;
+
+        public bool IsPrimary { get; set; }
+
+        public MEPConnectorInfo GetMEPConnectorInfo() => new MEPConnectorInfo(IsPrimary);
+
+        // The connectors it is connected to.
+        public ConnectorSet AllRefs => allRefs;
+
+        public void ConnectTo(Connector connector)
+        {
+            allRefs.Insert(connector);
+            connector.allRefs.Insert(this);
+        }
+
+        public XYZ Origin => CoordinateSystem.Origin;
+
+        // Origin at the connector, BasisZ pointing out of its owner, in model coordinates.
+        public Transform CoordinateSystem
+        {
+            get
+            {
+                if (curveEnd >= 0)
+                {
+                    Curve curve = ((LocationCurve)Owner.Location).Curve;
+                    XYZ end = curve.GetEndPoint(curveEnd);
+                    return FrameAt(end, end - curve.Evaluate(curveEnd == 0 ? 1e-3 : 1 - 1e-3, true));
+                }
+                return Owner is Instance instance ? instance.GetTransform().Multiply(frame) : frame;
+            }
+        }
 
         public DuctSystemType DuctSystemType
         {
-            get => Domain == Domain.DomainHvac ? ductSystemType : throw new Exceptions.InvalidOperationException("Not a duct connector.");
+            get => Domain == Domain.DomainHvac ? SystemOfOwner<MechanicalSystem>()?.SystemType ?? ductSystemType
+                : throw new Exceptions.InvalidOperationException("Not a duct connector.");
             set => ductSystemType = value;
         }
 
         public PipeSystemType PipeSystemType
         {
-            get => Domain == Domain.DomainPiping ? pipeSystemType : throw new Exceptions.InvalidOperationException("Not a pipe connector.");
+            get => Domain == Domain.DomainPiping ? SystemOfOwner<PipingSystem>()?.SystemType ?? pipeSystemType
+                : throw new Exceptions.InvalidOperationException("Not a pipe connector.");
             set => pipeSystemType = value;
         }
+
+        private T SystemOfOwner<T>() where T : MEPSystem => Owner?.Document.AllElements.OfType<T>().FirstOrDefault(s => s.Contains(Owner));
+
+        private static Transform FrameAt(XYZ origin, XYZ direction)
+        {
+            XYZ z = direction.Normalize();
+            XYZ x = (Math.Abs(z.Z) < 0.9 ? XYZ.BasisZ.CrossProduct(z) : XYZ.BasisX.CrossProduct(z)).Normalize();
+            Transform t = Transform.Identity;
+            t.Origin = origin;
+            t.BasisX = x;
+            t.BasisY = z.CrossProduct(x);
+            t.BasisZ = z;
+            return t;
+        }
+    }
+
+    public class MEPConnectorInfo
+    {
+        internal MEPConnectorInfo(bool isPrimary)
+        {
+            IsPrimary = isPrimary;
+        }
+
+        public bool IsPrimary { get; }
     }
 
     public class ConnectorSet : IEnumerable
@@ -127,7 +212,7 @@ namespace Autodesk.Revit.DB
 
     public partial class ConnectorManager
     {
-        public ConnectorManager(Element owner)
+        internal ConnectorManager(Element owner)
         {
             Owner = owner;
         }
@@ -135,6 +220,33 @@ namespace Autodesk.Revit.DB
         public Element Owner { get; }
 
         public ConnectorSet Connectors { get; } = new ConnectorSet();
+
+        // The two end connectors of a curve element, in the domain of its category.
+        internal static ConnectorManager AtEnds(Element owner)
+        {
+            var manager = new ConnectorManager(owner);
+            Domain domain = DomainOf((BuiltInCategory)owner.Category.Id.IntegerValue);
+            new Connector(manager, 0, domain);
+            new Connector(manager, 1, domain);
+            return manager;
+        }
+
+        private static Domain DomainOf(BuiltInCategory category)
+        {
+            switch (category)
+            {
+                case BuiltInCategory.OST_DuctCurves:
+                case BuiltInCategory.OST_FlexDuctCurves:
+                    return Domain.DomainHvac;
+                case BuiltInCategory.OST_PipeCurves:
+                case BuiltInCategory.OST_FlexPipeCurves:
+                    return Domain.DomainPiping;
+                case BuiltInCategory.OST_Wire:
+                    return Domain.DomainElectrical;
+                default:
+                    return Domain.DomainUndefined;
+            }
+        }
     }
 
     public partial class MEPModel
@@ -145,6 +257,7 @@ namespace Autodesk.Revit.DB
         {
             this.owner = owner;
             ConnectorManager = new ConnectorManager(owner);
+            owner.Symbol.ConnectorDefinitions.ForEach(d => new Connector(ConnectorManager, d));
         }
 
         public ConnectorManager ConnectorManager { get; }
@@ -164,11 +277,40 @@ namespace Autodesk.Revit.DB
         private IEnumerable<ElectricalSystem> Circuits() => owner.Document.AllElements.OfType<ElectricalSystem>();
     }
 
+    public partial class FamilySymbol
+    {
+        internal List<Connector> ConnectorDefinitions { get; } = new List<Connector>();
+    }
+
     public partial class FamilyInstance
     {
         private MEPModel mepModel;
 
         public MEPModel MEPModel => mepModel ?? (mepModel = new MEPModel(this));
+
+        public XYZ HandOrientation => GetTransform().BasisX;
+
+        public XYZ FacingOrientation => GetTransform().BasisY;
+    }
+
+    public partial class FabricationPart : Element
+    {
+        public FabricationPart(Document document, BuiltInCategory category, Curve curve) : base(document)
+        {
+            Category = CategoryOf(category);
+            Location = new LocationCurve(curve);
+            ConnectorManager = ConnectorManager.AtEnds(this);
+        }
+
+        public ConnectorManager ConnectorManager { get; }
+    }
+
+    // The stand-in computes geometry and connectors when asked, so there is nothing left to regenerate.
+    public partial class Document
+    {
+        public void Regenerate()
+        {
+        }
     }
 
     public abstract partial class MEPSystem : Element
@@ -225,7 +367,7 @@ namespace Autodesk.Revit.DB
         {
             Category = CategoryOf(category);
             Location = new LocationCurve(curve);
-            ConnectorManager = new ConnectorManager(this);
+            ConnectorManager = ConnectorManager.AtEnds(this);
         }
 
         public ConnectorManager ConnectorManager { get; }
@@ -272,13 +414,19 @@ namespace Autodesk.Revit.DB.Electrical
         public FamilyInstance BaseEquipment { get; private set; }
 
         // Null while the circuit has no panel.
-        public string CircuitNumber { get; set; }
+        public string CircuitNumber { get; private set; }
 
-        public int StartSlot { get; set; }
+        public int StartSlot { get; private set; }
 
         public string PanelName => BaseEquipment?.Name ?? string.Empty;
 
-        public void SelectPanel(FamilyInstance panel) => BaseEquipment = panel;
+        // Puts the circuit on the panel's next free slot, numbered by it.
+        public void SelectPanel(FamilyInstance panel)
+        {
+            BaseEquipment = panel;
+            StartSlot = 1 + Document.AllElements.OfType<ElectricalSystem>().Where(c => c != this && c.BaseEquipment == panel).Select(c => c.StartSlot).DefaultIfEmpty().Max();
+            CircuitNumber = StartSlot.ToString();
+        }
     }
 
     public partial class Wire : MEPCurve
