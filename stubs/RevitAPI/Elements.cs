@@ -864,6 +864,7 @@ namespace Autodesk.Revit.DB
     public enum PartType
     {
         Undefined = 0,
+        Elbow = 5,
     }
 }
 

@@ -198,7 +198,7 @@ namespace Autodesk.Revit.DB
         public ForgeTypeId GetSpecTypeId() => specTypeId;
     }
 
-    public class InternalDefinition : Definition
+    public partial class InternalDefinition : Definition
     {
         public InternalDefinition(BuiltInParameter builtInParameter, ForgeTypeId dataType = null) : base(builtInParameter.ToString(), dataType)
         {

@@ -3,6 +3,8 @@ using System;
 
 namespace Welvidor.RevitAPI.Element
 {
+    using Parameter = Autodesk.Revit.DB.Parameter;
+
     /// <summary>
     /// Level class extensions.
     /// </summary>

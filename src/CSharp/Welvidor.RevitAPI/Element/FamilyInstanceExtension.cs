@@ -5,6 +5,8 @@ using System;
 
 namespace Welvidor.RevitAPI.Element
 {
+    using Parameter = Autodesk.Revit.DB.Parameter;
+
     public static class FamilyInstanceExtension
     {
         /// <summary>
