@@ -2,6 +2,7 @@ using Autodesk.Revit.DB;
 
 namespace Welvidor.RevitAPI.Geometry
 {
+    using Parameter = Autodesk.Revit.DB.Parameter;
     public static class DimensionTypeExtensions
     {
         public static void Scale(this DimensionType dt, double scaleSize)
