@@ -1,6 +1,7 @@
 // Stand-in for part of the Revit API (Autodesk.Revit.UI: documents and views open in the user interface),
 // written from this library's calls. UI-only state is held and set by the caller: a UIView made for a view
-// opens it in its document's UI, with the window rectangle and zoom corners the caller gives.
+// opens it in its document's UI, with the window rectangle and zoom corners the caller gives. The selection
+// belongs to the document, so every UIDocument of one document shares it.
 using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
@@ -10,6 +11,8 @@ namespace Autodesk.Revit.DB
     public partial class Document
     {
         internal List<UI.UIView> OpenUIViews { get; } = new List<UI.UIView>();
+
+        internal UI.Selection.Selection Selection { get; } = new UI.Selection.Selection();
     }
 }
 
@@ -23,6 +26,8 @@ namespace Autodesk.Revit.UI
         }
 
         public Document Document { get; }
+
+        public Selection.Selection Selection => Document.Selection;
 
         public IList<UIView> GetOpenUIViews() => Document.OpenUIViews.ToList();
     }
