@@ -449,9 +449,6 @@ namespace Autodesk.Revit.DB
 
     public enum ViewDetailLevel
     {
-        Undefined = 0,
-        Coarse = 1,
-        Medium = 2,
         Fine = 3,
     }
 
@@ -635,8 +632,6 @@ namespace Autodesk.Revit.DB
 
         public void HideElements(ICollection<ElementId> elementIds) => hidden.UnionWith(elementIds);
 
-        public void UnhideElements(ICollection<ElementId> elementIds) => hidden.ExceptWith(elementIds);
-
         // What a view collector gives: non-type elements owned by this view, or view-independent and not hidden in it.
         internal bool Shows(Element element)
         {
@@ -753,7 +748,6 @@ namespace Autodesk.Revit.DB
 
     public enum BuiltInCategory
     {
-        INVALID = -1,
         OST_CableTray = -2008130,
         OST_CableTrayFitting = -2008126,
         OST_CommunicationDevices = -2008081,
@@ -836,7 +830,6 @@ namespace Autodesk.Revit.DB
         Undefined = 0,
         FloorPlan = 1,
         ThreeD = 4,
-        DrawingSheet = 6,
         ProjectBrowser = 7,
         SystemBrowser = 10,
         Internal = 214,
@@ -851,14 +844,12 @@ namespace Autodesk.Revit.DB
     public enum GraphicsStyleType
     {
         Projection = 1,
-        Cut = 2,
     }
 
     public enum DimensionStyleType
     {
         Linear = 0,
         Angular = 1,
-        Radial = 2,
     }
 
     public enum PartType

@@ -40,18 +40,14 @@ namespace Autodesk.Revit.DB
         SupplyAir = 1,
         ReturnAir = 2,
         ExhaustAir = 3,
-        SupplyHydronic = 7,
-        ReturnHydronic = 8,
         DomesticHotWater = 9,
         DomesticColdWater = 10,
-        Sanitary = 16,
     }
 
     // Physical covers End and Curve.
     [Flags]
     public enum ConnectorType
     {
-        Invalid = 0,
         End = 1,
         Curve = 2,
         Physical = End | Curve,
@@ -445,7 +441,6 @@ namespace Autodesk.Revit.DB.Mechanical
 {
     public enum DuctSystemType
     {
-        UndefinedSystemType = 0,
         SupplyAir = 1,
         ReturnAir = 2,
         ExhaustAir = 3,
@@ -473,12 +468,7 @@ namespace Autodesk.Revit.DB.Plumbing
 {
     public enum PipeSystemType
     {
-        UndefinedSystemType = 0,
-        SupplyHydronic = 7,
-        ReturnHydronic = 8,
         DomesticHotWater = 9,
-        DomesticColdWater = 10,
-        Sanitary = 16,
     }
 
     public partial class PipingSystem : MEPSystem

@@ -259,23 +259,6 @@ namespace Autodesk.Revit.DB
 
         public ElementId AsElementId() => value as ElementId ?? ElementId.InvalidElementId;
 
-        public string AsValueString()
-        {
-            switch (StorageType)
-            {
-                case StorageType.Double:
-                    return UnitUtils.IsMeasurableSpec(Definition.GetDataType()) && Element != null
-                        ? UnitUtils.ConvertFromInternalUnits(AsDouble(), GetUnitTypeId()).ToString(System.Globalization.CultureInfo.InvariantCulture)
-                        : AsDouble().ToString(System.Globalization.CultureInfo.InvariantCulture);
-                case StorageType.Integer:
-                    return AsInteger().ToString();
-                case StorageType.ElementId:
-                    return AsElementId().ToString();
-                default:
-                    return AsString();
-            }
-        }
-
         public bool Set(double value) => Store(StorageType.Double, value);
 
         public bool Set(int value) => Store(StorageType.Integer, value);

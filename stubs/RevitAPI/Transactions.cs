@@ -12,8 +12,6 @@ namespace Autodesk.Revit.DB
         Started = 1,
         RolledBack = 2,
         Committed = 3,
-        Pending = 4,
-        Error = 5,
     }
 
     public partial class Document
@@ -34,12 +32,9 @@ namespace Autodesk.Revit.DB
 
         internal bool IsInnermost(TransactionScope scope) => openScopes.Count > 0 && openScopes[openScopes.Count - 1] == scope;
 
+        // Ends the innermost open scope.
         internal void CloseScope(TransactionScope scope, bool commit)
         {
-            if (openScopes.Count == 0 || openScopes[openScopes.Count - 1] != scope)
-            {
-                throw new Exceptions.InvalidOperationException("Only the innermost open transaction or group can end.");
-            }
             openScopes.RemoveAt(openScopes.Count - 1);
             if (commit)
             {

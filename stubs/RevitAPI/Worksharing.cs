@@ -43,10 +43,7 @@ namespace Autodesk.Revit.DB
 
     public enum WorksetKind
     {
-        OtherWorkset = 0,
         UserWorkset = 1,
-        FamilyWorkset = 2,
-        StandardWorkset = 3,
         ViewWorkset = 4,
     }
 
@@ -100,7 +97,6 @@ namespace Autodesk.Revit.DB
 
         public void SetActiveWorksetId(WorksetId worksetId) => document.ActiveWorksetId = worksetId;
 
-        public Workset GetWorkset(WorksetId worksetId) => document.Worksets.FirstOrDefault(w => w.Id == worksetId);
     }
 
     public class FilteredWorksetCollector : IEnumerable<Workset>
@@ -118,8 +114,6 @@ namespace Autodesk.Revit.DB
             kind = worksetKind;
             return this;
         }
-
-        public IList<Workset> ToWorksets() => this.ToList();
 
         public IEnumerator<Workset> GetEnumerator() => document.Worksets.Where(w => kind == null || w.Kind == kind).ToList().GetEnumerator();
 
@@ -140,8 +134,6 @@ namespace Autodesk.Revit.DB
         }
 
         public bool Empty => path.Length == 0;
-
-        public bool CloudPath => modelGuid != Guid.Empty;
 
         public Guid GetModelGUID() => modelGuid;
 
@@ -291,7 +283,6 @@ namespace Autodesk.Revit.DB.IFC
     {
         Project = 0,
         Site = 1,
-        Building = 2,
     }
 
     public static class ExporterIFCUtils
