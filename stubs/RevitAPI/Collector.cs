@@ -192,7 +192,7 @@ namespace Autodesk.Revit.DB
 
         protected override bool Passes(Element element)
         {
-            BoundingBoxXYZ box = element.get_BoundingBox(null);
+            BoundingBoxXYZ box = element is ElementType || element is View ? null : element.get_BoundingBox(null);
             return box != null && BoxMath.Overlap(box.Min, box.Max, outline.MinimumPoint, outline.MaximumPoint, tolerance);
         }
     }
@@ -210,7 +210,7 @@ namespace Autodesk.Revit.DB
 
         protected override bool Passes(Element element)
         {
-            BoundingBoxXYZ box = element.get_BoundingBox(null);
+            BoundingBoxXYZ box = element is ElementType || element is View ? null : element.get_BoundingBox(null);
             return box != null && BoxMath.Overlap(box.Min, box.Max, point, point, tolerance);
         }
     }
@@ -227,7 +227,7 @@ namespace Autodesk.Revit.DB
         // The element's solids share volume with the solid.
         protected override bool Passes(Element element)
         {
-            return element.GetSolids().Any(s =>
+            return !(element is ElementType) && element.GetSolids().Any(s =>
                 BooleanOperationsUtils.ExecuteBooleanOperation(s, solid, BooleanOperationsType.Intersect).Volume > 1e-9);
         }
     }

@@ -217,11 +217,15 @@ namespace Autodesk.Revit.DB
     {
         private object value;
 
-        // A parameter made with an element joins it.
+        // A parameter made with an element joins it; one made from a shared (external) definition carries
+        // an internal definition of the same name, spec and group, and keeps the shared definition's GUID.
         public Parameter(Element element, Definition definition, StorageType storageType)
         {
             Element = element;
-            Definition = definition;
+            Definition = definition is ExternalDefinition shared
+                ? new InternalDefinition(shared.Name, shared.GetDataType()) { GroupTypeId = shared.GroupTypeId }
+                : definition;
+            guid = (definition as ExternalDefinition)?.GUID;
             StorageType = storageType;
             element?.AddParameter(this);
         }

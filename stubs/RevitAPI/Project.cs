@@ -205,9 +205,11 @@ namespace Autodesk.Revit.DB
 
     public partial class Parameter
     {
-        public bool IsShared => Definition is ExternalDefinition;
+        private readonly Guid? guid;
 
-        public Guid GUID => (Definition as ExternalDefinition)?.GUID ?? throw new Exceptions.InvalidOperationException("The parameter is not shared.");
+        public bool IsShared => guid.HasValue;
+
+        public Guid GUID => guid ?? throw new Exceptions.InvalidOperationException("The parameter is not shared.");
     }
 
     public class ParameterValueProvider

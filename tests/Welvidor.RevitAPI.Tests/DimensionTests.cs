@@ -56,6 +56,12 @@ public class DimensionTests
         var list = new List<DimensionData> { wide, Duct, small };
         list.Sort(new DimensionDataComparer());
         Assert.Equal(new[] { small, wide, Duct }, list);
+        var roundFirst = new List<DimensionData> { Round, small };
+        var rectFirst = new List<DimensionData> { small, Round };
+        roundFirst.Sort(new DimensionDataComparer());
+        rectFirst.Sort(new DimensionDataComparer());
+        Assert.Equal(new[] { small, Round }, roundFirst);
+        Assert.Equal(new[] { small, Round }, rectFirst);
 
         var extents = new List<IDimensional> { new DimensionExtent(Round, 1), new DimensionExtent(small, 2), new DimensionExtent(Duct, 3) };
         Assert.Equal(new[] { small, Duct, Round }, extents.OrderBy(e => e, DimensionComparer.Normal).Select(e => e.Dimensions));

@@ -108,6 +108,8 @@ public class DocumentQueryTests
 
         Assert.Equal(new Element[] { m.Wall }, doc.ElementInstancesIntersecting(box, BuiltInCategory.OST_Walls));
         Assert.Equal(new Element[] { m.Door1, m.Door2 }, doc.ElementInstancesIntersecting(m.Plan, box, BuiltInCategory.OST_Doors));
+        m.Single.SetShape(new GeometryObject[] { Cube(new XYZ(-0.25, -0.25, -0.25), 0.5) });
+        Assert.Equal(new Element[] { m.Door1, m.Door2 }, doc.ElementInstancesIntersecting(box, BuiltInCategory.OST_Doors));
         var lower = new Outline(new XYZ(1, -1, -1), new XYZ(3, 1, 1));
         Assert.Equal(new Element[] { m.Door1 }, doc.ElementInstancesIntersecting(lower, BuiltInCategory.OST_Doors));
         Assert.Equal(new Element[] { m.Wall, m.Door1 },

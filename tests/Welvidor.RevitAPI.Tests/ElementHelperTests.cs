@@ -255,6 +255,7 @@ public class ElementHelperTests
         Assert.Equal(guid.ToString(), note.Identifier());
         Assert.True(offset.IsBuiltIn());
         Assert.False(count.IsBuiltIn());
+        Assert.False(note.IsBuiltIn());
         Assert.True(note.IsVisible());
         Assert.False(host.IsVisible());
 
@@ -296,6 +297,7 @@ public class ElementHelperTests
         var tag = new IndependentTag(new View(doc, ViewType.FloorPlan), new[] { wall.Id });
         var wallRef = new Reference(wall);
         Assert.Equal(wall.Id, tag.GetFirstTaggedLocalElementId());
+        Assert.Equal(ElementId.InvalidElementId, new IndependentTag(new View(doc, ViewType.FloorPlan), new ElementId[0]).GetFirstTaggedLocalElementId());
         Assert.False(tag.HasTagLeaderElbow(wallRef));
         Assert.Null(tag.GetLeaderElbowLocation(wallRef));
 

@@ -184,6 +184,15 @@ public class HostTests
         Assert.Equal(new System.Drawing.Point(400, 450), screen);
         Assert.True(new XYZ(40, 15, 0).IsAlmostEqualTo(plan.ToModelCoordinatesIn(uiView, screen), 1e-9));
         Assert.Throws<ArgumentNullException>(() => plan.ToModelCoordinatesIn(null, screen));
+
+        var right = new XYZ(Math.Cos(Math.PI / 6), Math.Sin(Math.PI / 6), 0);
+        var up = new XYZ(-Math.Sin(Math.PI / 6), Math.Cos(Math.PI / 6), 0);
+        var turned = new View(doc, ViewType.FloorPlan) { RightDirection = right, UpDirection = up };
+        var origin = new XYZ(5, 7, 0);
+        var turnedView = new UIView(turned, new Rectangle(0, 0, 800, 600), origin, origin + right * 80 + up * 60);
+        XYZ model = origin + right * 15 + up * 30;
+        Assert.Equal(new System.Drawing.Point(150, 300), turned.ToPhysicalCoordinates(turnedView, model));
+        Assert.True(model.IsAlmostEqualTo(turned.ToModelCoordinatesIn(turnedView, new System.Drawing.Point(150, 300)), 1e-9));
     }
 
     [Fact]

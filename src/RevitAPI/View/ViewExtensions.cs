@@ -91,8 +91,8 @@ namespace Welvidor.RevitAPI.View
             var ratioDy = length1 / scaleY;
 
             // Compute physical coordinates
-            var physicalCoordinateX = (int)(screenView.Left + (screenView.Right - screenView.Left) * ratioDx);
-            var physicalCoordinateY = (int)(screenView.Bottom + (screenView.Top - screenView.Bottom) * ratioDy);
+            var physicalCoordinateX = (int)Math.Round(screenView.Left + (screenView.Right - screenView.Left) * ratioDx);
+            var physicalCoordinateY = (int)Math.Round(screenView.Bottom + (screenView.Top - screenView.Bottom) * ratioDy);
 
             return new System.Drawing.Point(physicalCoordinateX, physicalCoordinateY);
         }

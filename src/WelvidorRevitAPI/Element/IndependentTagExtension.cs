@@ -77,7 +77,7 @@ namespace Welvidor.RevitAPI.Element
         /// <returns>Element id or ElementId invalid object.</returns>
         public static ElementId GetFirstTaggedLocalElementId(this IndependentTag tag)
         {
-            return tag.GetTaggedLocalElementIds().FirstOrDefault();
+            return tag.GetTaggedLocalElementIds().FirstOrDefault() ?? ElementId.InvalidElementId;
         }
     }
 }
