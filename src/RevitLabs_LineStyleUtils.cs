@@ -91,6 +91,8 @@ namespace Welvidor.RevitAPI.Geometry
                 }
                 if (null != pat)
                     subCategory.SetLinePatternId(pat.Id, ls.Type);
+                else if (ls.Pattern == CommonLinePatterns.Solid || ls.PatternName == LinePatternName(CommonLinePatterns.Solid))
+                    subCategory.SetLinePatternId(LinePatternElement.GetSolidPatternId(), ls.Type); // the solid pattern has no element
             }
 
             return subCategory.GetGraphicsStyle(ls.Type);

@@ -210,7 +210,8 @@ public static class SpecTypeId
         allLegacyIds = new Dictionary<UnitType, ForgeTypeId>();
         allTypeIds = new Dictionary<string, ForgeTypeId>();
 
-        foreach (var field in typeof(SpecTypeId).GetTypeInfo().DeclaredFields)
+        foreach (var type in new[] { typeof(SpecTypeId), typeof(Boolean), typeof(Int), typeof(Reference), typeof(String) })
+        foreach (var field in type.GetTypeInfo().DeclaredFields)
         {
             if (field is not null
                 && field.IsPublic
@@ -221,7 +222,9 @@ public static class SpecTypeId
                 if (id is not null)
                 {
                     allIds.Add(id);
-                    allLegacyIds.Add(id.UnitType, id);
+                    // The nested ids come from ParameterType and have no UnitType.
+                    if (type == typeof(SpecTypeId))
+                        allLegacyIds.Add(id.UnitType, id);
                     allTypeIds.Add(id.TypeId, id);
                 }
             }

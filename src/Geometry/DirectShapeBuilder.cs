@@ -47,6 +47,7 @@ namespace Welvidor.RevitAPI.Geometry
 			}
 			catch(ArgumentsInconsistentException _)
 			{
+				doc.Delete(result.Id);
 				return default;
 			}
 
@@ -65,6 +66,7 @@ namespace Welvidor.RevitAPI.Geometry
 			}
 			catch (ArgumentsInconsistentException _)
 			{
+				doc.Delete(result.Id);
 				return default;
 			}
 

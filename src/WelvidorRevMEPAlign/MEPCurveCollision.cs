@@ -75,6 +75,8 @@ namespace Welvidor.RevitAPI.Common
             Box boxSearch = new Box(boxLength, boxWidth, boxHeight, boxCenterPoint, instance.HandOrientation, instance.FacingOrientation);
 
             var solid = boxSearch.CreateSolid();
+            if (solid == null)
+                return false;
             var line = (mepCurve.Location as LocationCurve).Curve as Line;
             var intersects = solid.Intersection(line, true, null);
             if (intersects.Count != 1)

@@ -33,7 +33,7 @@ public class DimensionTests
         Assert.True(Round.IsBiggerThan(Duct));
         Assert.Equal(-1, Duct.CompareTo(Round));
         Assert.Equal(1, Round.CompareTo(Duct));
-        Assert.Equal(-1, Duct.CompareTo(null));
+        Assert.Equal(1, Duct.CompareTo(null));
         Assert.True(Duct.Equals(new DimensionData(Duct)));
         Assert.False(Duct.Equals(Duct.SwapCopy()));
         Assert.True(Duct.IsSwapped(Duct.SwapCopy()));
@@ -62,6 +62,10 @@ public class DimensionTests
         rectFirst.Sort(new DimensionDataComparer());
         Assert.Equal(new[] { small, Round }, roundFirst);
         Assert.Equal(new[] { small, Round }, rectFirst);
+        var tall = new DimensionData(Mm(100), Mm(500));
+        var mixed = new List<DimensionData> { tall, Duct, Round };
+        mixed.Sort(new DimensionDataComparer());
+        Assert.Equal(new[] { Duct, Round, tall }, mixed);
 
         var extents = new List<IDimensional> { new DimensionExtent(Round, 1), new DimensionExtent(small, 2), new DimensionExtent(Duct, 3) };
         Assert.Equal(new[] { small, Duct, Round }, extents.OrderBy(e => e, DimensionComparer.Normal).Select(e => e.Dimensions));

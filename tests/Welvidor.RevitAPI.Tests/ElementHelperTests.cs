@@ -184,6 +184,7 @@ public class ElementHelperTests
         Assert.Equal(ObjectIdScope.Local, wall.GetObjectId(ObjectIdScope.Local).Scope);
         Assert.NotEqual(shared, wall.GetObjectId(ObjectIdScope.Local));
         Assert.Equal(wall.Id.ToString(), wall.GetObjectId(ObjectIdScope.Empty).ToString());
+        Assert.Equal(ObjectId.Empty, default(ObjectId));
 
         Assert.True(wall.Id.IsValidId());
         Assert.False(ElementId.InvalidElementId.IsValidId());
@@ -269,7 +270,9 @@ public class ElementHelperTests
         Assert.Equal(new ParameterValue(wall.Id), host.GetValue());
 
         Assert.True(ParameterValue.AreAlmostEqual(new ParameterValue(1.5), new ParameterValue(1.5 + 1e-9), 1e-6));
-        Assert.False(ParameterValue.AreAlmostEqual(new ParameterValue(1.5), new ParameterValue(1.5 + 1e-9)));
+        Assert.True(ParameterValue.AreAlmostEqual(new ParameterValue(0.1 + 0.2), new ParameterValue(0.3)));
+        Assert.True(new ParameterValue(0.1 + 0.2).IsAlmostEqual(new ParameterValue(0.3)));
+        Assert.False(ParameterValue.AreAlmostEqual(new ParameterValue(1.5), new ParameterValue(1.5 + 1e-6)));
         Assert.Equal("ParameterValue (Type: Int, Value: 3)", count.GetValue().ToString());
     }
 
@@ -328,6 +331,12 @@ public class ElementHelperTests
         Assert.Same(levels[2], top);
         Assert.Equal(-914, topOffset);
         Assert.Equal(-1, Mass.DetermineLevelsAndOffsets(null, levels, out top, out bottom, out topOffset, out bottomOffset));
+        // On L1 the base offset is from L1: base at 12 ft, top at 37 ft.
+        block.LevelId = levels[1].Id;
+        Mass.DetermineLevelsAndOffsets(block, levels, out top, out bottom, out topOffset, out bottomOffset);
+        Assert.Same(levels[1], bottom);
+        Assert.Equal(610, bottomOffset);
+        Assert.Equal(2134, topOffset);
 
         // A circle of radius 3 about (25, 5) extruded 12 ft up from (20, 0): a cylinder about (5, 5).
         var family = new Document(project.Application, "block.rfa", isFamilyDocument: true);
@@ -337,6 +346,12 @@ public class ElementHelperTests
         Form form = new FilteredElementCollector(family).OfClass(typeof(Form)).Cast<Form>().Single();
         Assert.InRange(((Solid)form.GetGeometry().Single()).Volume, 0.999 * Math.PI * 9 * 12, Math.PI * 9 * 12);
         Assert.True(new XYZ(2, 2, 0).IsAlmostEqualTo(form.get_BoundingBox(null).Min, 1e-3));
+        // A half disc of radius 2, a line and an arc, extruded 1 ft up.
+        ModelCurve chord = family.FamilyCreate.NewModelCurve(Line.CreateBound(XYZ.Zero, new XYZ(4, 0, 0)), sketch);
+        ModelCurve half = family.FamilyCreate.NewModelCurve(Arc.Create(new XYZ(4, 0, 0), XYZ.Zero, new XYZ(2, 2, 0)), sketch);
+        Assert.True(Mass.Create(family, 1, new List<List<ModelCurve>> { new List<ModelCurve> { chord, half } }, XYZ.Zero));
+        Form halfDisc = new FilteredElementCollector(family).OfClass(typeof(Form)).Cast<Form>().Last();
+        Assert.Equal(2 * Math.PI, ((Solid)halfDisc.GetGeometry().Single()).Volume, 2);
         Assert.False(Mass.Create(family, 12, new List<List<ModelCurve>>(), XYZ.Zero));
     }
 

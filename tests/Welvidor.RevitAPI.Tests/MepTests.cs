@@ -319,5 +319,6 @@ public class MepTests
         GeometryTests.Near(new XYZ(0, -1, 0), point);
         GeometryTests.Near(-XYZ.BasisY, normal);
         Assert.False(MEPCurveCollision.GetIntersectionToBoxForInstance(opening, 2, 2, 2, Pipe(-10, 10), out _, out _, out _));
+        Assert.False(MEPCurveCollision.GetIntersectionToBoxForInstance(opening, 0, 2, 2, Pipe(-10, 0), out _, out _, out _));
     }
 }

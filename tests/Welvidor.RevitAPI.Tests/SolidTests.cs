@@ -47,6 +47,7 @@ public class SolidTests
         GeometryTests.Near(XYZ.BasisZ, face.FaceNormal);
         Assert.False(Slab.ProjectedPoint(new XYZ(10, 10, 10), out _, out _));
         Assert.Null(new Box(0, 2, 1, XYZ.Zero, XYZ.BasisX, XYZ.BasisY).CreateSolid());
+        Assert.False(new Box(0, 2, 1, XYZ.Zero, XYZ.BasisX, XYZ.BasisY).ProjectedPoint(XYZ.Zero, out _, out _));
     }
 
     [Fact]
@@ -110,6 +111,9 @@ public class SolidTests
         var whole = new SearchVolume(solids, outline, true, false);
         Assert.True(whole.IsMatching(inside, null, 0.01));
         Assert.False(whole.IsMatching(across, null, 0.01));
+        var overlapping = new SearchVolume(new List<Solid> { BoxAt(0, 4), BoxAt(2, 4) }, outline, true, false);
+        Assert.True(overlapping.IsMatching(new[] { BoxAt(1, 4) }, null, 0.01));
+        Assert.False(overlapping.IsMatching(new[] { BoxAt(3, 4) }, null, 0.01));
         var partly = new SearchVolume(solids, outline, false, false);
         Assert.True(partly.IsMatching(across, null, 0.01));
         Assert.False(partly.IsMatching(away, null, 0.01));

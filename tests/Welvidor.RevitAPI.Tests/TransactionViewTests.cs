@@ -118,6 +118,8 @@ public class TransactionViewTests
         Assert.Same(red, sub.LineColor);
         LineStyleUtils.CreateGraphicsStyle(doc, BuiltInCategory.OST_Lines, new LineStyle("Red dash", new Color(0, 0, 0), 5, "Dash"), true);
         Assert.Equal(5, sub.GetLineWeight(GraphicsStyleType.Projection));
+        LineStyleUtils.CreateGraphicsStyle(doc, BuiltInCategory.OST_Lines, new LineStyle("Red dash", red, 3, CommonLinePatterns.Solid), true);
+        Assert.Equal(LinePatternElement.GetSolidPatternId(), sub.GetLinePatternId(GraphicsStyleType.Projection));
     }
 
     [Fact]

@@ -17,7 +17,9 @@ public class UnitTests
         Assert.Same(length, Emulate.SpecTypeId.Get(length.TypeId));
         Assert.Equal(Emulate.SpecTypeId.Length, length);
         Assert.Contains(length, Emulate.SpecTypeId.All);
-        Assert.False(Emulate.SpecTypeId.IsValid(Emulate.SpecTypeId.String.Text));
+        Assert.True(Emulate.SpecTypeId.IsValid(Emulate.SpecTypeId.String.Text));
+        Assert.Same(Emulate.SpecTypeId.Boolean.YesNo, Emulate.SpecTypeId.Get(Emulate.SpecTypeId.Boolean.YesNo.TypeId));
+        Assert.False(Emulate.SpecTypeId.IsValid(Emulate.GroupTypeId.IdentityData));
         Assert.Null(Emulate.SpecTypeId.Get("autodesk.spec.aec:nothing-1.0.0"));
     }
 

@@ -182,7 +182,7 @@ namespace Welvidor.RevitAPI.Geometry
 		{
 			if(origin == null || basisX == null || basisZ == null)
 			{
-				throw new ArgumentNullException("Parameter value cannot be null", nameof(origin) + "/" + nameof(basisX) + "/" + nameof(basisZ));
+				throw new ArgumentNullException(nameof(origin) + "/" + nameof(basisX) + "/" + nameof(basisZ), "Parameter value cannot be null");
 			}
 			else if(basisX.IsAlmostEqualTo(basisZ) || basisX.IsAlmostEqualTo(basisZ.Negate()))
 			{

@@ -53,7 +53,7 @@ namespace Welvidor.RevitAPI.Electrical
                 }
             }
 
-            int comp = string.Compare(es1.PanelName, es2.PanelName, StringComparison.CurrentCulture);
+            int comp = stringComparer.Compare(es1.PanelName, es2.PanelName);
             return comp != 0 ? comp : stringComparer.Compare(es1.CircuitNumber, es2.CircuitNumber);
         }
     }

@@ -192,7 +192,7 @@ namespace Welvidor.RevitAPI.Common
         /// <returns>A copy of the dimension data with swapped width and height.</returns>
         public DimensionData SwapCopy()
         {
-            DimensionData newDim = new DimensionData(height, width);
+            DimensionData newDim = IsRound() ? new DimensionData(diameter) : new DimensionData(height, width);
             return newDim;
         }
 
@@ -238,7 +238,7 @@ namespace Welvidor.RevitAPI.Common
         {
             if (size == null)
             {
-                return -1;
+                return 1;
             }
 
             if (IsBiggerThan(size))
@@ -348,7 +348,7 @@ namespace Welvidor.RevitAPI.Common
 
         public int Compare(DimensionData a, DimensionData b)
         {
-            if (a.IsRound() || b.IsRound())
+            if (a.CompareTo(b) != 0)
             {
                 return a.CompareTo(b);
             }

@@ -76,8 +76,8 @@ namespace Welvidor.RevitAPI.Element
 
         public bool Equals(ElementReference other)
         {
-            return object.Equals(ElementId.IntegerValue, other.ElementId.IntegerValue) &&
-                object.Equals(Document.GetHashCode(), other.Document.GetHashCode());
+            return object.Equals(ElementId?.IntegerValue, other.ElementId?.IntegerValue) &&
+                object.Equals(Document?.GetHashCode(), other.Document?.GetHashCode());
         }
 
         public override bool Equals(object other)

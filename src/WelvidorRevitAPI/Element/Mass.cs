@@ -71,11 +71,11 @@ namespace Welvidor.RevitAPI.Element
                     var innerCurve = modelCurve.GeometryCurve.CreateTransformed(trans);
                     var newModelCurve = familyDocument.FamilyCreate.NewModelCurve(innerCurve, sketchPlane);
 
-                    //Rules Arc's(reference empty) - rotate them by 90 : does no work!
+                    //Rules Arc's(reference empty) - rotate them by 90 : does no work! Only full circles, whose ends join nothing.
                     var locationCurve = newModelCurve.Location as LocationCurve;
                     if (locationCurve != null)
                     {
-                        if (locationCurve.Curve is Arc arc)
+                        if (locationCurve.Curve is Arc arc && !arc.IsBound)
                             locationCurve.Rotate(Line.CreateBound(arc.Center, arc.Center + XYZ.BasisZ), Math.PI / 2);
                     }
 
@@ -127,6 +127,7 @@ namespace Welvidor.RevitAPI.Element
             double offset = 0;
             if (prop != null)
                 offset = prop.AsDouble();
+            offset += (instance.Document.GetElement(instance.LevelId) as Level)?.Elevation ?? 0;
 
             //bottom / first level
             var samelevels = levels.Where(l => Math.Abs(l.Elevation - offset) < 0.000001).ToList();

@@ -29,23 +29,29 @@ namespace Welvidor.RevitAPI.Element
 
                 if (instance != null)
                 {
-                    // Loop all connectors
-                    foreach (Connector con in instance.MEPModel.ConnectorManager.Connectors)
-                    { 
-                        if (con.ConnectorType == ConnectorType.End)
-                            EndConnectorCount ++;
+                    try
+                    {
+                        // Loop all connectors
+                        foreach (Connector con in instance.MEPModel.ConnectorManager.Connectors)
+                        { 
+                            if (con.ConnectorType == ConnectorType.End)
+                                EndConnectorCount ++;
 
-                        if (con.ConnectorType == ConnectorType.End && con.Shape == ConnectorProfileType.Round)
-                            HasRoundConnector = true;
-                        else if (con.ConnectorType == ConnectorType.End && con.Shape == ConnectorProfileType.Rectangular)
-                            HasRectangularConnector = true;
-                        else if (con.ConnectorType == ConnectorType.End && con.Shape == ConnectorProfileType.Oval)
-                            HasOvalConnector = true;
+                            if (con.ConnectorType == ConnectorType.End && con.Shape == ConnectorProfileType.Round)
+                                HasRoundConnector = true;
+                            else if (con.ConnectorType == ConnectorType.End && con.Shape == ConnectorProfileType.Rectangular)
+                                HasRectangularConnector = true;
+                            else if (con.ConnectorType == ConnectorType.End && con.Shape == ConnectorProfileType.Oval)
+                                HasOvalConnector = true;
       
-                        if (con.GetMEPConnectorInfo().IsPrimary)
-                            PrimaryConnectorShape = con.Shape;
+                            if (con.GetMEPConnectorInfo().IsPrimary)
+                                PrimaryConnectorShape = con.Shape;
+                        }
                     }
-                    element.Document.Delete(instance.Id);
+                    finally
+                    {
+                        element.Document.Delete(instance.Id);
+                    }
                 }
                 element.Document.Regenerate();
             }

@@ -111,7 +111,7 @@ namespace Welvidor.RevitAPI.Element
         {
             if (string.IsNullOrEmpty(this.uniqueId))
             {
-                return this.elementId.ToString();
+                return (this.elementId ?? ElementId.InvalidElementId).ToString();
             }
             else if (!string.IsNullOrEmpty(this.projectId))
             {

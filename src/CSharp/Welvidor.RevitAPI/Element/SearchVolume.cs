@@ -79,6 +79,7 @@ namespace Welvidor.RevitAPI.Element
                 v0 = v0 + SolidHelper.GetSolidVolume(elemSol);
                 // And with each search volume to get the interected volume, ad summing
                 // the sections found by union with other volumes
+                Solid inside = null;
                 foreach (var searchSol in this.Solids)
                 {
                     if (SolidHelper.IsValidSolid(searchSol))
@@ -86,9 +87,10 @@ namespace Welvidor.RevitAPI.Element
                         Solid union = SolidHelper.SolidsAnd(searchSol, elemSol);
 
                         if (SolidHelper.IsValidSolid(union))
-                            v1 = v1 + SolidHelper.GetSolidVolume(union);
+                            inside = inside == null ? union : SolidHelper.SolidsOr(inside, union);
                     }
                 }
+                v1 = v1 + SolidHelper.GetSolidVolume(inside);
             }
 
             double diff = v0 - v1;

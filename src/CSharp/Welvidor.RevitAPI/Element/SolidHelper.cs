@@ -95,8 +95,8 @@ namespace Welvidor.RevitAPI.Element
                 return false;
             }
 
-            // If union is no larger than original solid, the tiny box must reside completely inside solid.
-            if (SolidHelper.GetSolidVolume(unionSolid) > SolidHelper.GetSolidVolume(solid))
+            // If union is no larger than original solid (but for rounding), the tiny box must reside completely inside solid.
+            if (SolidHelper.GetSolidVolume(unionSolid) > SolidHelper.GetSolidVolume(solid) + SolidHelper.GetSolidVolume(smallBox) * 1e-3)
             {
                 return false;
             }

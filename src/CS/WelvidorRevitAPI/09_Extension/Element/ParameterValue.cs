@@ -212,7 +212,7 @@ namespace Welvidor.RevitAPI.Parameter
 
     public static bool AreAlmostEqual(ParameterValue o1, ParameterValue o2)
     {
-      return AreAlmostEqual(o1, o2, double.Epsilon);
+      return AreAlmostEqual(o1, o2, 1.0e-9);
     }
 
     public static bool AreAlmostEqual(ParameterValue o1, ParameterValue o2, double epsilon)
@@ -279,7 +279,7 @@ namespace Welvidor.RevitAPI.Parameter
 
     public bool IsAlmostEqual(ParameterValue o)
     {
-      return IsAlmostEqual(o, double.Epsilon);
+      return IsAlmostEqual(o, 1.0e-9);
     }
 
     public bool IsAlmostEqual(ParameterValue o, double epsilon)

@@ -88,6 +88,10 @@ namespace Welvidor.RevitAPI.Geometry
           maxZ = Math.Max(maxZ, pt.Z);
         }
       }
+      if (!first)
+      {
+        throw new System.ArgumentException("pts is empty");
+      }
     }
 
     #endregion

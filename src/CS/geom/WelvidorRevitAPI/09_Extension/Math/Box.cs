@@ -71,6 +71,12 @@ namespace Welvidor.RevitAPI.Geometry
     public bool ProjectedPoint(XYZ point, out XYZ projectdPoint, out Autodesk.Revit.DB.PlanarFace boxFace)
     {
       Solid box = this.CreateSolid();
+      if (box == null)
+      {
+        projectdPoint = null;
+        boxFace = null;
+        return false;
+      }
       Dictionary<XYZ, PlanarFace> uniqueFaces = new Dictionary<XYZ, PlanarFace>();
       
       foreach (PlanarFace face in box.Faces)
