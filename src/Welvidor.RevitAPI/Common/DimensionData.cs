@@ -348,9 +348,10 @@ namespace Welvidor.RevitAPI.Common
 
         public int Compare(DimensionData a, DimensionData b)
         {
-            if (a.CompareTo(b) != 0)
+            var compArea = a.CompareTo(b);
+            if (compArea != 0)
             {
-                return a.CompareTo(b);
+                return compArea;
             }
 
             var compWidth = a.Width.CompareTo(b.Width);

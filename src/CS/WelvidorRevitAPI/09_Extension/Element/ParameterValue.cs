@@ -15,6 +15,7 @@ namespace Welvidor.RevitAPI.Parameter
     private StorageType paramType;
     private Object paramValue;
     private ForgeTypeId unit;
+    private const double DefaultEpsilon = 1.0e-9;
 
     public ParameterValue()
     {
@@ -212,7 +213,7 @@ namespace Welvidor.RevitAPI.Parameter
 
     public static bool AreAlmostEqual(ParameterValue o1, ParameterValue o2)
     {
-      return AreAlmostEqual(o1, o2, 1.0e-9);
+      return AreAlmostEqual(o1, o2, DefaultEpsilon);
     }
 
     public static bool AreAlmostEqual(ParameterValue o1, ParameterValue o2, double epsilon)
@@ -279,7 +280,7 @@ namespace Welvidor.RevitAPI.Parameter
 
     public bool IsAlmostEqual(ParameterValue o)
     {
-      return IsAlmostEqual(o, 1.0e-9);
+      return IsAlmostEqual(o, DefaultEpsilon);
     }
 
     public bool IsAlmostEqual(ParameterValue o, double epsilon)
