@@ -56,14 +56,13 @@ namespace Welvidor.RevitAPI.Element
         /// <returns>A list of electrical systems.</returns>
         public static List<ElectricalSystem> ElectricalSystems(this Document document, Autodesk.Revit.DB.Element panelElem, bool includeInternalCircuits)
         {
-            var electricalSystems = (panelElem as FamilyInstance)?.MEPModel?.GetAllElectricalSystems().ToList()
+            return (panelElem as FamilyInstance)?.MEPModel?.GetAllElectricalSystems().ToList()
                                             .Where(c => c != null)
                                             .Where(c => c.CircuitNumber != null)
                                             .Select(c => c)
                                             .Where(c => (c?.Category.Id.IntegerValue == (int)BuiltInCategory.OST_ElectricalCircuit) ||
                                                         (c?.Category.Id.IntegerValue == (int)BuiltInCategory.OST_ElectricalInternalCircuits && includeInternalCircuits))
                                             .ToList() ?? new List<ElectricalSystem>();
-            return electricalSystems;
         }
 
 
@@ -354,12 +353,12 @@ namespace Welvidor.RevitAPI.Element
         /// <returns>A list of element instances of the specified type in the document.</returns>
         public static List<Autodesk.Revit.DB.Element> ElementInstances(this Document document, ElementType elemType)
         {
-            ElementClassFilter elementClassFilter = new ElementClassFilter(typeof(FamilyInstance));
-            ElementClassFilter elementClassFilter4 = new ElementClassFilter(typeof(HostObject));
+            ElementClassFilter familyInstanceFilter = new ElementClassFilter(typeof(FamilyInstance));
+            ElementClassFilter hostObjectFilter = new ElementClassFilter(typeof(HostObject));
             LogicalOrFilter logicalOrFilter = new LogicalOrFilter(new List<ElementFilter>()
          {
-          elementClassFilter,
-          elementClassFilter4
+          familyInstanceFilter,
+          hostObjectFilter
          });
             ElementCategoryFilter elementCategoryFilter = new ElementCategoryFilter(elemType.Category.Id);
             LogicalAndFilter filter = new LogicalAndFilter(elementCategoryFilter, logicalOrFilter);
@@ -393,12 +392,12 @@ namespace Welvidor.RevitAPI.Element
         /// <returns>A list of element instances of the specified type in the provided view.</returns>
         public static List<Autodesk.Revit.DB.Element> ElementInstances(this Document document, ElementType elemType, ElementId viewId)
         {
-            ElementClassFilter elementClassFilter = new ElementClassFilter(typeof(FamilyInstance));
-            ElementClassFilter elementClassFilter4 = new ElementClassFilter(typeof(HostObject));
+            ElementClassFilter familyInstanceFilter = new ElementClassFilter(typeof(FamilyInstance));
+            ElementClassFilter hostObjectFilter = new ElementClassFilter(typeof(HostObject));
             LogicalOrFilter logicalOrFilter = new LogicalOrFilter(new List<ElementFilter>()
          {
-          elementClassFilter,
-          elementClassFilter4
+          familyInstanceFilter,
+          hostObjectFilter
 
          });
             ElementCategoryFilter elementCategoryFilter = new ElementCategoryFilter(elemType.Category.Id);
@@ -1118,9 +1117,9 @@ namespace Welvidor.RevitAPI.Element
         /// </returns>
         public static FamilySymbol FamilySymbol(this Document document, BuiltInCategory category, string familyName, string elementTypeName)
         {
-            var elementClassFilter = new ElementCategoryFilter(category);
+            var categoryFilter = new ElementCategoryFilter(category);
             var classFilter = new ElementClassFilter(typeof(FamilySymbol));
-            var andFilter = new LogicalAndFilter(elementClassFilter, classFilter);
+            var andFilter = new LogicalAndFilter(categoryFilter, classFilter);
 
             var collector = new FilteredElementCollector(document);
             collector.WherePasses(andFilter);
@@ -1177,8 +1176,8 @@ namespace Welvidor.RevitAPI.Element
         public static List<FamilySymbol> FamilySymbols(this Document document, BuiltInCategory category, ElementId familyId)
         {
             var catFilter = new ElementCategoryFilter(category);
-            var extEntFilter = new FamilySymbolFilter(familyId);
-            var andFilter = new LogicalAndFilter(catFilter, extEntFilter);
+            var famSymbolFilter = new FamilySymbolFilter(familyId);
+            var andFilter = new LogicalAndFilter(catFilter, famSymbolFilter);
 
             var collector = new FilteredElementCollector(document);
             collector.WherePasses(andFilter);
@@ -1284,22 +1283,22 @@ namespace Welvidor.RevitAPI.Element
         /// </returns>
         public static List<Autodesk.Revit.DB.Family> Families(this Document document, BuiltInCategory category)
         {
-            var famSymboList = document.ElementTypes<FamilySymbol>(category);
-            Dictionary<string, Autodesk.Revit.DB.Family> famList = new Dictionary<string, Autodesk.Revit.DB.Family>();
+            var famSymbolList = document.ElementTypes<FamilySymbol>(category);
+            Dictionary<string, Autodesk.Revit.DB.Family> famByName = new Dictionary<string, Autodesk.Revit.DB.Family>();
 
-            foreach (var famSymbol in famSymboList)
+            foreach (var famSymbol in famSymbolList)
             {
                 if (famSymbol != null)
                 {
-                    if (famList.ContainsKey(famSymbol.Family.Name) == false)
+                    if (famByName.ContainsKey(famSymbol.Family.Name) == false)
                     {
-                        famList.Add(famSymbol.Family.Name, famSymbol.Family);
+                        famByName.Add(famSymbol.Family.Name, famSymbol.Family);
                     }
                 }
             }
 
             List<Autodesk.Revit.DB.Family> allfamlist = new List<Autodesk.Revit.DB.Family>();
-            foreach(Autodesk.Revit.DB.Family fam in famList.Values)
+            foreach(Autodesk.Revit.DB.Family fam in famByName.Values)
             {
                 allfamlist.Add(fam);
             }
@@ -1400,12 +1399,12 @@ namespace Welvidor.RevitAPI.Element
         {
             List<Autodesk.Revit.DB.Element> systemElemList = system.ElementList();
             List<Autodesk.Revit.DB.Element> visibleFamInstList = document.ElementInstances(viewId, new List<Type> { typeof(FamilyInstance) });
-            List<int> visibileFamInstIdList = visibleFamInstList.Select(elem => elem.Id.IntegerValue).ToList();
+            List<int> visibleFamInstIdList = visibleFamInstList.Select(elem => elem.Id.IntegerValue).ToList();
 
             var famInstList = new List<FamilyInstance>();
             foreach (var elem in systemElemList)
             {
-                if (visibileFamInstIdList.Contains(elem.Id.IntegerValue))
+                if (visibleFamInstIdList.Contains(elem.Id.IntegerValue))
                 {
                     famInstList.Add((FamilyInstance)elem);
                 }
@@ -1531,12 +1530,12 @@ namespace Welvidor.RevitAPI.Element
         /// <returns>The first element instance in the list. Null if the element is not found.</returns>
         public static Autodesk.Revit.DB.Element FirstInstanceOfType(this Document document, ElementType elemType)
         {
-            ElementClassFilter elementClassFilter = new ElementClassFilter(typeof(FamilyInstance));
-            ElementClassFilter elementClassFilter4 = new ElementClassFilter(typeof(HostObject));
+            ElementClassFilter familyInstanceFilter = new ElementClassFilter(typeof(FamilyInstance));
+            ElementClassFilter hostObjectFilter = new ElementClassFilter(typeof(HostObject));
             LogicalOrFilter logicalOrFilter = new LogicalOrFilter(new List<ElementFilter>()
          {
-          elementClassFilter,
-          elementClassFilter4
+          familyInstanceFilter,
+          hostObjectFilter
 
          });
             ElementCategoryFilter elementCategoryFilter = new ElementCategoryFilter(elemType.Category.Id);
@@ -1770,36 +1769,36 @@ namespace Welvidor.RevitAPI.Element
         /// <returns>A list of element instances of the MEP categories in the document.</returns>
         public static List<Autodesk.Revit.DB.Element> MEPelementInstances(this Document document)
         {
-            var elemList = new List<BuiltInCategory>();
+            var categories = new List<BuiltInCategory>();
 
-            elemList.Add(BuiltInCategory.OST_DuctTerminal);
-            elemList.Add(BuiltInCategory.OST_MechanicalEquipment);
-            elemList.Add(BuiltInCategory.OST_DuctCurves);
-            elemList.Add(BuiltInCategory.OST_DuctFitting);
-            elemList.Add(BuiltInCategory.OST_DuctAccessory);
-            elemList.Add(BuiltInCategory.OST_PipeCurves);
-            elemList.Add(BuiltInCategory.OST_PipeFitting);
-            elemList.Add(BuiltInCategory.OST_PipeAccessory);
-            elemList.Add(BuiltInCategory.OST_MechanicalEquipment);
-            elemList.Add(BuiltInCategory.OST_PlumbingFixtures);
-            elemList.Add(BuiltInCategory.OST_Sprinklers);
-            elemList.Add(BuiltInCategory.OST_CommunicationDevices);
-            elemList.Add(BuiltInCategory.OST_DataDevices);
-            elemList.Add(BuiltInCategory.OST_ElectricalEquipment);
-            elemList.Add(BuiltInCategory.OST_ElectricalFixtures);
-            elemList.Add(BuiltInCategory.OST_FireAlarmDevices);
-            elemList.Add(BuiltInCategory.OST_LightingDevices);
-            elemList.Add(BuiltInCategory.OST_LightingFixtures);
-            elemList.Add(BuiltInCategory.OST_NurseCallDevices);
-            elemList.Add(BuiltInCategory.OST_SecurityDevices);
-            elemList.Add(BuiltInCategory.OST_TelephoneDevices);
-            elemList.Add(BuiltInCategory.OST_Wire);
-            elemList.Add(BuiltInCategory.OST_CableTray);
-            elemList.Add(BuiltInCategory.OST_CableTrayFitting);
-            elemList.Add(BuiltInCategory.OST_Conduit);
-            elemList.Add(BuiltInCategory.OST_ConduitFitting);
+            categories.Add(BuiltInCategory.OST_DuctTerminal);
+            categories.Add(BuiltInCategory.OST_MechanicalEquipment);
+            categories.Add(BuiltInCategory.OST_DuctCurves);
+            categories.Add(BuiltInCategory.OST_DuctFitting);
+            categories.Add(BuiltInCategory.OST_DuctAccessory);
+            categories.Add(BuiltInCategory.OST_PipeCurves);
+            categories.Add(BuiltInCategory.OST_PipeFitting);
+            categories.Add(BuiltInCategory.OST_PipeAccessory);
+            categories.Add(BuiltInCategory.OST_MechanicalEquipment);
+            categories.Add(BuiltInCategory.OST_PlumbingFixtures);
+            categories.Add(BuiltInCategory.OST_Sprinklers);
+            categories.Add(BuiltInCategory.OST_CommunicationDevices);
+            categories.Add(BuiltInCategory.OST_DataDevices);
+            categories.Add(BuiltInCategory.OST_ElectricalEquipment);
+            categories.Add(BuiltInCategory.OST_ElectricalFixtures);
+            categories.Add(BuiltInCategory.OST_FireAlarmDevices);
+            categories.Add(BuiltInCategory.OST_LightingDevices);
+            categories.Add(BuiltInCategory.OST_LightingFixtures);
+            categories.Add(BuiltInCategory.OST_NurseCallDevices);
+            categories.Add(BuiltInCategory.OST_SecurityDevices);
+            categories.Add(BuiltInCategory.OST_TelephoneDevices);
+            categories.Add(BuiltInCategory.OST_Wire);
+            categories.Add(BuiltInCategory.OST_CableTray);
+            categories.Add(BuiltInCategory.OST_CableTrayFitting);
+            categories.Add(BuiltInCategory.OST_Conduit);
+            categories.Add(BuiltInCategory.OST_ConduitFitting);
 
-            return document.ElementInstances(elemList);
+            return document.ElementInstances(categories);
         }
 
 
@@ -1914,13 +1913,13 @@ namespace Welvidor.RevitAPI.Element
                                                 .OfClass(typeof(PipingSystem));
             IEnumerable<PipingSystem> pipeSysElems = collector.Cast<PipingSystem>();
             List<PipingSystem> pipeSysList = new List<PipingSystem>();
-            foreach (var pipeSim in pipeSysElems)
+            foreach (var pipeSys in pipeSysElems)
             {
-                if (pipeSim != null)
+                if (pipeSys != null)
                 {
-                    if (!systemClassifications.Contains((MEPSystemClassification)pipeSim.SystemType))
+                    if (!systemClassifications.Contains((MEPSystemClassification)pipeSys.SystemType))
                     {
-                        pipeSysList.Add(pipeSim);
+                        pipeSysList.Add(pipeSys);
                     }
                 }
             }
@@ -2099,7 +2098,7 @@ namespace Welvidor.RevitAPI.Element
         public static GraphicsStyle SeekGraphicStyle(this Document document, BuiltInCategory styleCat)
         {
             return document.ElementsCollector<GraphicsStyle>().Cast<GraphicsStyle>()
-                     .Where(style => (int?)style?.GraphicsStyleCategory?.Id?.IntegerValue == (int)styleCat).FirstOrDefault();
+                     .Where(style => style?.GraphicsStyleCategory?.Id?.IntegerValue == (int)styleCat).FirstOrDefault();
         }
 
 
@@ -2144,8 +2143,7 @@ namespace Welvidor.RevitAPI.Element
         /// <returns>A list of all views of the specified category and view type in the document.</returns>
         public static List<View> ViewInstances(this Document document, BuiltInCategory category, ViewType viewType)
         {
-            var viewTypes = new List<ViewType>() { viewType };
-            return document.ViewInstances(category, viewTypes);
+            return document.ViewInstances(category, new List<ViewType>() { viewType });
         }
 
 
