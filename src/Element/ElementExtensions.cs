@@ -57,10 +57,10 @@ namespace Welvidor.RevitAPI.Element
             var cat = elem.Category;
             if (cat == null)
                 return -1;
-            ElementId inner = cat.Id;
-            if (inner == null)
+            ElementId categoryId = cat.Id;
+            if (categoryId == null)
                 return -1;
-            return inner.IntegerValue;
+            return categoryId.IntegerValue;
         }
 
         /// <summary>
@@ -246,7 +246,7 @@ namespace Welvidor.RevitAPI.Element
         /// <returns>LocationCurve - otherwise static null</returns>
         public static Curve LocationCurve(this Autodesk.Revit.DB.Element element)
         {
-            return (((object) element?.Location) as LocationCurve)?.Curve;
+            return (element?.Location as LocationCurve)?.Curve;
         }
 
         /// <summary>
@@ -256,7 +256,7 @@ namespace Welvidor.RevitAPI.Element
         /// <returns>LocationPoint - otherwise static null</returns>
         public static XYZ LocationPoint(this Autodesk.Revit.DB.Element element)
         {
-            return (((object)element?.Location) as LocationPoint)?.Point;
+            return (element?.Location as LocationPoint)?.Point;
         }
     }
 }

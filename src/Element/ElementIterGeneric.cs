@@ -131,8 +131,7 @@ namespace Welvidor.RevitAPI.Element
         public static T FetchElement<T>(this Document document, ElementId elemId)
             where T : DB.Element
         {
-            DB.Element elem = document.GetElement(elemId);
-            return elem as T;
+            return document.GetElement(elemId) as T;
         }
 
         public static T FetchElement<T>(this Document document, int id)

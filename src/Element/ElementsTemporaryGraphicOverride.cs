@@ -89,9 +89,7 @@ namespace Welvidor.RevitAPI.Element
                         .ToList()
                         .ForEach(view =>
                         {
-                            var egto =
-                                new ElementsTemporaryGraphicOverride(ot, c, view, elemGroup.ToList());
-                            overrides.Add(egto);
+                            overrides.Add(new ElementsTemporaryGraphicOverride(ot, c, view, elemGroup.ToList()));
                         });
 
                     tr.Commit();
@@ -105,7 +103,7 @@ namespace Welvidor.RevitAPI.Element
         {
             switch (type)
             {
-                case default(OverrideType):
+                case OverrideType.None:
                     break;
                 case OverrideType.ProjectionLineColor:
                     RestoreOldProjectionLinesColor();

@@ -54,7 +54,7 @@ namespace Welvidor.RevitAPI.Element
             ISet<ElementId> symbIds = fam.GetFamilySymbolIds();
             if (symbIds == null) {  return null; }
             ElementId id = symbIds.FirstOrDefault();
-            if (id == (ElementId)null || id == ElementId.InvalidElementId) { return null; }
+            if (id == null || id == ElementId.InvalidElementId) { return null; }
             FamilySymbol symb = fam.Document.GetElement(id) as FamilySymbol;
             return symb;
         }
@@ -201,16 +201,16 @@ namespace Welvidor.RevitAPI.Element
         /// Implementation:
         /// </para>
         /// <para>
-        /// var fic = fam.GetFamilySymbolIds();<br />
-        /// if (fic != null &amp;&amp; fic.Count &gt; 0) return fic.Count; else return 0;
+        /// var symbIds = fam.GetFamilySymbolIds();<br />
+        /// if (symbIds != null &amp;&amp; symbIds.Count &gt; 0) return symbIds.Count; else return 0;
         /// </para>
         /// </summary>
         /// <param name="fam">The fam.</param>
         public static int SymbolCount(this Family fam)
         {
             if (fam == null) { throw new ArgumentNullException("fam"); }
-            ISet<ElementId> fic = fam.GetFamilySymbolIds();
-            if (fic != null && fic.Count > 0) return fic.Count; else return 0;
+            ISet<ElementId> symbIds = fam.GetFamilySymbolIds();
+            if (symbIds != null && symbIds.Count > 0) return symbIds.Count; else return 0;
         }
     }
 }

@@ -21,10 +21,10 @@ namespace Welvidor.RevitAPI.Element
         public static List<ElementId> GetMassElementIds(Document document, List<string> massTypeNames)
         {
             var massElemIds = new List<ElementId>();
-            var massFilter = new ParameterValueProvider(new ElementId(BuiltInParameter.SYMBOL_NAME_PARAM));
+            var typeNameProvider = new ParameterValueProvider(new ElementId(BuiltInParameter.SYMBOL_NAME_PARAM));
             foreach (var name in massTypeNames)
             {
-                var elemFilter = new ElementParameterFilter(new FilterStringRule(massFilter, new FilterStringEquals(), name));
+                var elemFilter = new ElementParameterFilter(new FilterStringRule(typeNameProvider, new FilterStringEquals(), name));
                 var elemIds =
                     new FilteredElementCollector(document).OfCategory(BuiltInCategory.OST_Mass).WherePasses(elemFilter).ToElementIds();
                 massElemIds.AddRange(elemIds);

@@ -53,13 +53,13 @@ namespace Welvidor.RevitAPI.Element
             else
             {
                 // Loop all elements
-                foreach (var sSectionSolid in solids)
+                foreach (var elemSol in solids)
                 {
                     // validate
-                    foreach (var sSolid in this.Solids)
+                    foreach (var searchSol in this.Solids)
                     {
-                        if (SolidHelper.IsValidSolid(sSolid) &&
-                            SolidHelper.IsValidSolid(SolidHelper.SolidsAnd(sSolid, sSectionSolid)))
+                        if (SolidHelper.IsValidSolid(searchSol) &&
+                            SolidHelper.IsValidSolid(SolidHelper.SolidsAnd(searchSol, elemSol)))
                             return true;
                     }
                 }
@@ -71,12 +71,12 @@ namespace Welvidor.RevitAPI.Element
         private bool IsMatchingWholeElement(ICollection<Solid> solids)
         {
             // get the volume of element
-            double v0 = 0;
-            double v1 = 0;
+            double elementVolume = 0;
+            double insideVolume = 0;
 
             foreach (var elemSol in solids)
             {
-                v0 = v0 + SolidHelper.GetSolidVolume(elemSol);
+                elementVolume = elementVolume + SolidHelper.GetSolidVolume(elemSol);
                 // And with each search volume to get the interected volume, ad summing
                 // the sections found by union with other volumes
                 Solid inside = null;
@@ -84,16 +84,16 @@ namespace Welvidor.RevitAPI.Element
                 {
                     if (SolidHelper.IsValidSolid(searchSol))
                     {
-                        Solid union = SolidHelper.SolidsAnd(searchSol, elemSol);
+                        Solid intersection = SolidHelper.SolidsAnd(searchSol, elemSol);
 
-                        if (SolidHelper.IsValidSolid(union))
-                            inside = inside == null ? union : SolidHelper.SolidsOr(inside, union);
+                        if (SolidHelper.IsValidSolid(intersection))
+                            inside = inside == null ? intersection : SolidHelper.SolidsOr(inside, intersection);
                     }
                 }
-                v1 = v1 + SolidHelper.GetSolidVolume(inside);
+                insideVolume = insideVolume + SolidHelper.GetSolidVolume(inside);
             }
 
-            double diff = v0 - v1;
+            double diff = elementVolume - insideVolume;
 
             if (diff < 0.0000000001)
                 return true;
