@@ -61,14 +61,14 @@ namespace Welvidor.RevitAPI.Geometry
         throw new System.ArgumentException("pts is null");
       }
 
-      bool first = false;
+      bool anyPoint = false;
       foreach (XYZ pt in pts)
       {
         if (pt == null)
         {
           throw new System.ArgumentException("Null object in pts");
         }
-        if (!first)
+        if (!anyPoint)
         {
           minX = pt.X;
           minY = pt.Y;
@@ -76,7 +76,7 @@ namespace Welvidor.RevitAPI.Geometry
           maxX = pt.X;
           maxY = pt.Y;
           maxZ = pt.Z;
-          first = true;
+          anyPoint = true;
         }
         else
         {
@@ -88,7 +88,7 @@ namespace Welvidor.RevitAPI.Geometry
           maxZ = Math.Max(maxZ, pt.Z);
         }
       }
-      if (!first)
+      if (!anyPoint)
       {
         throw new System.ArgumentException("pts is empty");
       }
@@ -238,16 +238,15 @@ namespace Welvidor.RevitAPI.Geometry
 
     public List<XYZ> CornerPoints()
     {
-      XYZ pmin = new XYZ(MinX, MinY, MinZ);
-      XYZ pminxy = new XYZ(MaxX, MinY, MinZ);
-      XYZ pminxxy = new XYZ(MaxX, MaxY, MinZ);
-      XYZ pminxxyz = new XYZ(MaxX, MaxY, MaxZ);
-      XYZ pminxz = new XYZ(MaxX, MinY, MaxZ);
-      XYZ pminxyzz = new XYZ(MinX, MaxY, MaxZ);
-      XYZ pminxxxz = new XYZ(MinX, MinY, MaxZ);
-      XYZ pminxxxy = new XYZ(MinX, MaxY, MinZ);
-      List<XYZ> lst = new List<XYZ>() { pmin, pminxy, pminxxy, pminxxyz, pminxz, pminxyzz, pminxxxz, pminxxxy };
-      return lst;
+      XYZ pMin = new XYZ(MinX, MinY, MinZ);
+      XYZ pMaxX = new XYZ(MaxX, MinY, MinZ);
+      XYZ pMaxXY = new XYZ(MaxX, MaxY, MinZ);
+      XYZ pMax = new XYZ(MaxX, MaxY, MaxZ);
+      XYZ pMaxXZ = new XYZ(MaxX, MinY, MaxZ);
+      XYZ pMaxYZ = new XYZ(MinX, MaxY, MaxZ);
+      XYZ pMaxZ = new XYZ(MinX, MinY, MaxZ);
+      XYZ pMaxY = new XYZ(MinX, MaxY, MinZ);
+      return new List<XYZ>() { pMin, pMaxX, pMaxXY, pMax, pMaxXZ, pMaxYZ, pMaxZ, pMaxY };
     }
 
     public BoundingBox BoundingBoxInCs(Transform cs)

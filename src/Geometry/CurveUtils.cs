@@ -29,21 +29,21 @@ namespace Welvidor.RevitAPI.Geometry
         {
             IntersectionResultArray intArr;
             var res = curve1.Intersect(curve2, out intArr);
-            var near = double.MaxValue;
-            XYZ com = null;
+            var minDist = double.MaxValue;
+            XYZ nearest = null;
             if (SetComparisonResult.Overlap == res)
             {
                 foreach (IntersectionResult ir in intArr)
                 {
                     var dist = ir.XYZPoint.DistanceTo(refPoint);
-                    if (dist < near)
+                    if (dist < minDist)
                     {
-                        near = dist;
-                        com = ir.XYZPoint;
+                        minDist = dist;
+                        nearest = ir.XYZPoint;
                     }
                 }
 
-                return com;
+                return nearest;
             }
 
             return null;

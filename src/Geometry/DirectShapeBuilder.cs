@@ -39,11 +39,11 @@ namespace Welvidor.RevitAPI.Geometry
 		public static DirectShape CreateLineBased(Document doc, Tuple<XYZ, XYZ>[] linePoints, BuiltInCategory cat)
 		{
 			var result = DirectShape.CreateElement(doc, new ElementId(cat));
-			var ds = new List<GeometryObject>();
+			var geometry = new List<GeometryObject>();
 
 			try
 			{
-				ds.AddRange(linePoints.Select(tuple => Line.CreateBound(tuple.Item1, tuple.Item2)).Cast<GeometryObject>());
+				geometry.AddRange(linePoints.Select(tuple => Line.CreateBound(tuple.Item1, tuple.Item2)).Cast<GeometryObject>());
 			}
 			catch(ArgumentsInconsistentException _)
 			{
@@ -51,18 +51,18 @@ namespace Welvidor.RevitAPI.Geometry
 				return default;
 			}
 
-			result.SetShape(ds);
+			result.SetShape(geometry);
 			return result;
 		}
 
 		public static DirectShape CreateArcBased(Document doc, Tuple<XYZ, XYZ, XYZ>[] arcPtArray, BuiltInCategory cat)
 		{
 			var result = DirectShape.CreateElement(doc, new ElementId(cat));
-			var ds = new List<GeometryObject>();
+			var geometry = new List<GeometryObject>();
 
 			try
 			{
-				ds.AddRange(arcPtArray.Select(tuple => Arc.Create(tuple.Item1, tuple.Item2, tuple.Item3)).Cast<GeometryObject>());
+				geometry.AddRange(arcPtArray.Select(tuple => Arc.Create(tuple.Item1, tuple.Item2, tuple.Item3)).Cast<GeometryObject>());
 			}
 			catch (ArgumentsInconsistentException _)
 			{
@@ -70,7 +70,7 @@ namespace Welvidor.RevitAPI.Geometry
 				return default;
 			}
 
-			result.SetShape(ds);
+			result.SetShape(geometry);
 			return result;
 		}
 

@@ -29,15 +29,15 @@ namespace Welvidor.RevitAPI.Geometry
 
 		public int Compare(XYZ a, XYZ b)
 		{
-			var distX = refPoint.DistanceTo(a);
-			var distY = refPoint.DistanceTo(b);
+			var distA = refPoint.DistanceTo(a);
+			var distB = refPoint.DistanceTo(b);
 			int res = 0;
 
-			if (distX > distY)
+			if (distA > distB)
 			{
 				res = 1;
 			}
-			else if (distX == distY)
+			else if (distA == distB)
 			{
 				res = 0;
 			}

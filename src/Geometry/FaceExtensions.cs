@@ -21,9 +21,9 @@ namespace Welvidor.RevitAPI.Geometry
 			}
 
 			// Координаты точки до проекции должны совпадать с координатами проекции
-			bool isCollinear = (intRes.XYZPoint.DistanceTo(point) < 0.000001);
+			bool isOnFace = (intRes.XYZPoint.DistanceTo(point) < 0.000001);
 			projectedUVPoint = intRes.UVPoint;
-			return isCollinear;
+			return isOnFace;
 		}
 	}
 }

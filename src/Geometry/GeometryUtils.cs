@@ -148,9 +148,9 @@ namespace Welvidor.RevitAPI.Geometry
 		public static UV PointInCircle(UV cp, double radius, double angleDeg)
 		{
 			double angle = angleDeg / 180 * Math.PI;
-			double sin = Math.Cos(angle);
-			double cos = Math.Sin(angle);
-			UV res = new UV(sin, cos);
+			double cos = Math.Cos(angle);
+			double sin = Math.Sin(angle);
+			UV res = new UV(cos, sin);
 			res = res.Multiply(radius);
 			return cp.Add(res);
 		}
@@ -165,9 +165,9 @@ namespace Welvidor.RevitAPI.Geometry
 		public static XYZ PointInCircle3D(XYZ cp, XYZ radius, XYZ normal, double angleDeg)
 		{
 			double angle = angleDeg / 180 * Math.PI;
-			double sin = Math.Cos(angle);
-			double cos = Math.Sin(angle);
-			XYZ res = new XYZ(sin, cos, 0);
+			double cos = Math.Cos(angle);
+			double sin = Math.Sin(angle);
+			XYZ res = new XYZ(cos, sin, 0);
 			res = res.Multiply(radius.GetLength());
 			var trans = Transform.Identity;
 			trans.SetTransform(cp, radius.Normalize(), normal);

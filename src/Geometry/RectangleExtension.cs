@@ -12,14 +12,14 @@ namespace Welvidor.RevitAPI.Geometry
             var rc = new Rectangle(rectangle);
 
             var graphics = System.Drawing.Graphics.FromHwnd(IntPtr.Zero);
-            float dx = 1.0f;
+            float dpiScale = 1.0f;
             if (graphics != null)
             {
-                dx = graphics.DpiX / 96.0f;
-                rc.Top = Convert.ToInt32(rc.Top / dx);
-                rc.Bottom = Convert.ToInt32(rc.Bottom / dx);
-                rc.Left = Convert.ToInt32(rc.Left / dx);
-                rc.Right = Convert.ToInt32(rc.Right / dx);
+                dpiScale = graphics.DpiX / 96.0f;
+                rc.Top = Convert.ToInt32(rc.Top / dpiScale);
+                rc.Bottom = Convert.ToInt32(rc.Bottom / dpiScale);
+                rc.Left = Convert.ToInt32(rc.Left / dpiScale);
+                rc.Right = Convert.ToInt32(rc.Right / dpiScale);
 
                 graphics.Dispose();
             }

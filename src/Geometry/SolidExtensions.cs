@@ -17,12 +17,12 @@ namespace Welvidor.RevitAPI.Geometry
                 IntersectionResult result = pf.Project(point);
                 if (result == null) continue;
 
-                bool a1 = pf.IsInside(result.UVPoint);
-                bool a2 = (result.XYZPoint.DistanceTo(point) < 1e-6);
-                bool a3 = normal.IsAlmostEqualTo(pf.FaceNormal, 1e-6);
+                bool isInside = pf.IsInside(result.UVPoint);
+                bool isOnFace = (result.XYZPoint.DistanceTo(point) < 1e-6);
+                bool isNormalMatch = normal.IsAlmostEqualTo(pf.FaceNormal, 1e-6);
                 if (allowFlippedFace)
-                    a3 = a3 || normal.Negate().IsAlmostEqualTo(pf.FaceNormal, 1e-6);
-                if (a1 && a2 && a3)
+                    isNormalMatch = isNormalMatch || normal.Negate().IsAlmostEqualTo(pf.FaceNormal, 1e-6);
+                if (isInside && isOnFace && isNormalMatch)
                 {
                     return pf;
                 }
@@ -73,18 +73,18 @@ namespace Welvidor.RevitAPI.Geometry
             for (int inx = 0; inx < solidCurveCx.SegmentCount; inx++)
             {
                 var curve = solidCurveCx.GetCurveSegment(inx);
-                var arr = new XYZ[] { curve.GetEndPoint(0), curve.GetEndPoint(1) };
+                var endPoints = new XYZ[] { curve.GetEndPoint(0), curve.GetEndPoint(1) };
                 for (int i = 0; i < 2; i++)
                 {
-                    var p11 = arr[i];
-                    var p12 = arr[(i == 0) ? 1 : 0];
+                    var endPoint = endPoints[i];
+                    var otherEndPoint = endPoints[(i == 0) ? 1 : 0];
                     foreach (var face in faces)
                     {
                         UV outUVPoint = null;
-                        if (face.IsOnFace(p11, out outUVPoint))
+                        if (face.IsOnFace(endPoint, out outUVPoint))
                         {
                             if (false == discardNonPerpendicular || face.ComputeNormal(outUVPoint).IsParallelTo(line.Direction))
-                                res.Add(new SolidCurveIntersectionData(p11, p12, face));
+                                res.Add(new SolidCurveIntersectionData(endPoint, otherEndPoint, face));
                         }
                     }
                 }
