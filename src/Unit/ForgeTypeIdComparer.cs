@@ -8,9 +8,7 @@ namespace Welvidor.RevitAPI.Unit
   {
     public int Compare(object x, object y)
     {
-      ForgeTypeId u = x as ForgeTypeId;
-      ForgeTypeId v = y as ForgeTypeId;
-      return Compare(u, v);
+      return Compare(x as ForgeTypeId, y as ForgeTypeId);
     }
     public int Compare(ForgeTypeId x, ForgeTypeId y)
     {

@@ -170,8 +170,7 @@ namespace Welvidor.RevitAPI.Unit.ForgeEmulate
 			{
 				return false;
 			}
-			ForgeTypeId o2 = (ForgeTypeId)o;
-			return this.Equals(o2);
+			return this.Equals((ForgeTypeId)o);
 		}
 
 		public bool Equals(ForgeTypeId o)

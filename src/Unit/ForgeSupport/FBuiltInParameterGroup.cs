@@ -27,7 +27,7 @@ namespace Welvidor.RevitAPI.Unit.ForgeSupport {
     }
 
     static FBuiltInParameterGroup() {
-      ValueInfo[] arr = {
+      ValueInfo[] valueEntries = {
         // FIRST LINE IS INVALID VALUE AND SHOULD BE PRESENT IN ALL LISTS
         // ENUM VALUES ARE EXPECTED TO BE UNIQUE
         // NAMES AND IDS ARE EXPECTED TO BE UNIQUE
@@ -161,7 +161,7 @@ namespace Welvidor.RevitAPI.Unit.ForgeSupport {
       mapByName = new Dictionary<string, ValueInfo>();
       mapById = new Dictionary<ForgeTypeId, ValueInfo>();
       mapByValue = new Dictionary<int, ValueInfo>();
-      foreach (ValueInfo vi in arr) {
+      foreach (ValueInfo vi in valueEntries) {
         mapByName.Add(vi.Name, vi);
         mapById.Add(vi.Id, vi);
         mapByValue.Add(vi.Value, vi);

@@ -10,7 +10,7 @@ namespace Welvidor.RevitAPI.Unit.ForgeSupport
      */
 
     /// <summary>
-    /// Provides conversion methods for obtaining the ForgeTypeId from the former ParameterTypeId and vice versa.
+    /// Provides conversion methods for obtaining the ForgeTypeId from the former ParameterType and vice versa.
     /// </summary>
     public static class FParameterType
     {
@@ -297,7 +297,7 @@ namespace Welvidor.RevitAPI.Unit.ForgeSupport
         }
 
         /// <summary>
-        /// Gets the parameter type value (Autodesk.Unit.ParameterType enum) for a ForgeTypeId.
+        /// Gets the parameter type value (Autodesk.Revit.DB.ParameterType enum) for a ForgeTypeId.
         /// </summary>
         /// <param name="id">The ForgeTypeId</param>
         public static int GetValue(ForgeTypeId id)
@@ -317,7 +317,7 @@ namespace Welvidor.RevitAPI.Unit.ForgeSupport
         }
 
         /// <summary>
-        /// Gets the former ParameterType value (Autodesk.Revit.UI.ParameterType enum) for a parameter type name
+        /// Gets the former ParameterType value (Autodesk.Revit.DB.ParameterType enum) for a parameter type name
         /// </summary>
         /// <param name="name">The parameter type name</param>
         public static int GetValue(string name)
@@ -337,7 +337,7 @@ namespace Welvidor.RevitAPI.Unit.ForgeSupport
         }
 
         /// <summary>
-        /// Gets the ForgeTypeId id for a given former ParameterType value (Autodesk.Unit.ParameterType enum value).
+        /// Gets the ForgeTypeId id for a given former ParameterType value (Autodesk.Revit.DB.ParameterType enum value).
         /// </summary>
         /// <param name="value">The value of the former ParameterType enum</param>
         public static ForgeTypeId GetId(int value)

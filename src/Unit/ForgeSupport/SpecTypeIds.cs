@@ -8,7 +8,7 @@ namespace Welvidor.RevitAPI.Unit.ForgeSupport
 
     /// <summary>
     /// The properties of this static class coincide to those UnitTypeIds in Autodesk repositories for "Revit 2022" and earlier 
-    /// The client ambiguously had taken the same identifiers names for "UnitTypeId" as for "ForgeTypeId" in order to make theb change to SaaS repositories as simple as possible.
+    /// The client ambiguously had taken the same identifiers names for "UnitTypeId" as for "ForgeTypeId" in order to make the change to SaaS repositories as simple as possible.
     /// But in SaaS repositories the UnitTypeIds are replaced by ForgeTypeId instances. ( see the 'FParameterType.cs' file )
     /// </summary>
     public static class SpecTypeIds
