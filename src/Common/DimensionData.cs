@@ -192,8 +192,7 @@ namespace Welvidor.RevitAPI.Common
         /// <returns>A copy of the dimension data with swapped width and height.</returns>
         public DimensionData SwapCopy()
         {
-            DimensionData newDim = IsRound() ? new DimensionData(diameter) : new DimensionData(height, width);
-            return newDim;
+            return IsRound() ? new DimensionData(diameter) : new DimensionData(height, width);
         }
 
         /// <summary>
@@ -223,8 +222,7 @@ namespace Welvidor.RevitAPI.Common
         /// <returns>True if the dimension data is swapped; otherwise, false.</returns>
         public bool IsSwapped(DimensionData dim)
         {
-            var swap = dim.SwapCopy();
-            return Equals(swap);
+            return Equals(dim.SwapCopy());
         }
 
         /// <summary>

@@ -30,12 +30,12 @@ namespace Welvidor.RevitAPI.Common
             Connector nearestConn = null;
             foreach (var conn in mepCurve.ConnectorManager.Connectors)
             {
-                var conn2 = conn as Connector;
-                if (conn2.ConnectorType == ConnectorType.End)
+                var connector = conn as Connector;
+                if (connector.ConnectorType == ConnectorType.End)
                 {
-                    if (nearestConn == null || conn2.CoordinateSystem.Origin.DistanceTo(instPoint) < nearestConn.CoordinateSystem.Origin.DistanceTo(instPoint))
+                    if (nearestConn == null || connector.CoordinateSystem.Origin.DistanceTo(instPoint) < nearestConn.CoordinateSystem.Origin.DistanceTo(instPoint))
                     {
-                        nearestConn = conn2;
+                        nearestConn = connector;
                     }
                 }
             }
@@ -86,10 +86,10 @@ namespace Welvidor.RevitAPI.Common
             faceNormal = planarFace.FaceNormal;
             foreach (var conn in mepCurve.ConnectorManager.Connectors)
             {
-                var conn2 = conn as Connector;
-                if (conn2.ConnectorType == ConnectorType.End && conn2.CoordinateSystem.Origin.DistanceTo(intersects[0].RecessCurveEndPoint) < 1e-06)
+                var connector = conn as Connector;
+                if (connector.ConnectorType == ConnectorType.End && connector.CoordinateSystem.Origin.DistanceTo(intersects[0].RecessCurveEndPoint) < 1e-06)
                 {
-                    boxInsideConnector = conn2;
+                    boxInsideConnector = connector;
                 }
             }
             return true;

@@ -86,15 +86,15 @@ namespace Welvidor.RevitAPI.Common
                                 {
                                     if (conn != null)
                                     {
-                                        RConnector conn2 = new RConnector(conn);
-                                        if (conn2.OwnerId != this.OwnerId)
+                                        RConnector neighbour = new RConnector(conn);
+                                        if (neighbour.OwnerId != this.OwnerId)
                                         {
-                                            if ((conn2.ConnectorType == Autodesk.Revit.DB.ConnectorType.Curve) ||
-                                                (conn2.ConnectorType == Autodesk.Revit.DB.ConnectorType.End))
+                                            if ((neighbour.ConnectorType == Autodesk.Revit.DB.ConnectorType.Curve) ||
+                                                (neighbour.ConnectorType == Autodesk.Revit.DB.ConnectorType.End))
                                             {
                                                 if (this.neighbours == null)
                                                     this.neighbours = new List<RouteFinder.RConnector>();
-                                                this.neighbours.Add(conn2);
+                                                this.neighbours.Add(neighbour);
                                             }
                                         }
                                     }
@@ -163,11 +163,11 @@ namespace Welvidor.RevitAPI.Common
                             conns = mepCurve.ConnectorManager?.Connectors;
                         else if (this.Element is Autodesk.Revit.DB.FabricationPart fabPart)
                             conns = fabPart.ConnectorManager?.Connectors;
-                        else if (this.Element is FamilyInstance fab)
+                        else if (this.Element is FamilyInstance familyInstance)
                         {
                             try
                             {
-                                conns = fab.MEPModel?.ConnectorManager?.Connectors;
+                                conns = familyInstance.MEPModel?.ConnectorManager?.Connectors;
                             }
                             catch (Exception)
                             {
@@ -181,10 +181,10 @@ namespace Welvidor.RevitAPI.Common
                             {
                                 if (conn != null)
                                 {
-                                    RConnector conn2 = new RConnector(conn);
+                                    RConnector rConnector = new RConnector(conn);
                                     if (this.connectors == null)
                                         this.connectors = new List<RConnector>();
-                                    this.connectors.Add(conn2);
+                                    this.connectors.Add(rConnector);
                                 }
                             }
                         }

@@ -12,7 +12,7 @@ namespace Welvidor.RevitAPI.Communication
     public class ExternalTaskManager : IExternalEventHandler, IDisposable
     {
         private Queue<IExternalTask> taskQueue;
-        private ExternalEvent externalEventHandler;
+        private ExternalEvent externalEvent;
         private string name;
 
         /// <summary>
@@ -22,7 +22,7 @@ namespace Welvidor.RevitAPI.Communication
         public ExternalTaskManager(string managerName)
         {
             name = managerName;
-            externalEventHandler = ExternalEvent.Create(this);
+            externalEvent = ExternalEvent.Create(this);
             taskQueue = new Queue<IExternalTask>();
         }
 
@@ -33,7 +33,7 @@ namespace Welvidor.RevitAPI.Communication
         public void ExecuteTask(IExternalTask task)
         {
             taskQueue.Enqueue(task);
-            externalEventHandler.Raise();
+            externalEvent.Raise();
         }
 
         /// <summary>
@@ -63,7 +63,7 @@ namespace Welvidor.RevitAPI.Communication
         /// </summary>
         public void Dispose()
         {
-            externalEventHandler?.Dispose();
+            externalEvent?.Dispose();
         }
     }
 }

@@ -38,16 +38,16 @@ namespace Welvidor.RevitAPI.Electrical
             {
                 return GetAllElectricalSystems(fi.MEPModel);
             }
-            var ww = elem as Wire;
-            if (ww != null)
+            var wire = elem as Wire;
+            if (wire != null)
             {
-                var eids = ww.GetMEPSystems();
-                return eids.Select(wid => elem?.Document?.GetElement(wid)).OfType<ElectricalSystem>();
+                var systemIds = wire.GetMEPSystems();
+                return systemIds.Select(id => elem?.Document?.GetElement(id)).OfType<ElectricalSystem>();
             }
             var res = new System.Collections.Generic.List<ElectricalSystem>();
-            var e = elem as ElectricalSystem;
-            if (e != null)
-                res.Add(e);
+            var electricalSystem = elem as ElectricalSystem;
+            if (electricalSystem != null)
+                res.Add(electricalSystem);
             return res;
         }
 

@@ -10,33 +10,33 @@ namespace Welvidor.RevitAPI.IFC
 
   public class ElementIfcGuidMap
   {
-    private Dictionary<string, ElementId> elementIfGuidMap = null;
+    private Dictionary<string, ElementId> elementIfcGuidMap = null;
     private Document document = null;
 
     public ElementIfcGuidMap(Document doc)
     {
       this.document = doc;
-      this.elementIfGuidMap = new System.Collections.Generic.Dictionary<string, ElementId>();
+      this.elementIfcGuidMap = new System.Collections.Generic.Dictionary<string, ElementId>();
       foreach (Autodesk.Revit.DB.Element element in Welvidor.RevitAPI.Element.ElementIter.ElementInstances(doc))
       {
-        this.elementIfGuidMap.Add(IfcGuid.IfcGUID(element), element.Id);
+        this.elementIfcGuidMap.Add(IfcGuid.IfcGUID(element), element.Id);
       }
     }
 
     public ElementIfcGuidMap(Document doc, BuiltInCategory category)
     {
       this.document = doc;
-      this.elementIfGuidMap = new Dictionary<string, ElementId>();
+      this.elementIfcGuidMap = new Dictionary<string, ElementId>();
       foreach (Autodesk.Revit.DB.Element element in ElementIter.ElementInstances(doc, category))
       {
-        this.elementIfGuidMap.Add(IfcGuid.IfcGUID(element), element.Id);
+        this.elementIfcGuidMap.Add(IfcGuid.IfcGUID(element), element.Id);
       }
     }
 
     public ElementId GetElementId(string ifcGuid)
     {
       ElementId elementId = null;
-      if (this.elementIfGuidMap.TryGetValue(ifcGuid, out elementId))
+      if (this.elementIfcGuidMap.TryGetValue(ifcGuid, out elementId))
       {
         return elementId;
       }
@@ -46,7 +46,7 @@ namespace Welvidor.RevitAPI.IFC
     public Autodesk.Revit.DB.Element GetElement(string ifcGuid)
     {
       ElementId elementId = null;
-      if (this.elementIfGuidMap.TryGetValue(ifcGuid, out elementId))
+      if (this.elementIfcGuidMap.TryGetValue(ifcGuid, out elementId))
       {
         return this.document.GetElement(elementId);
       }

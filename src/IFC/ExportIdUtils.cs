@@ -23,7 +23,7 @@ namespace Welvidor.RevitAPI.Ifc
 
       string paramName = "Ifc" + exportType.ToString() + " GUID";
 
-      BuiltInParameter paramId = (BuiltInParameter)(-1L);
+      BuiltInParameter paramId = BuiltInParameter.INVALID;
       switch (exportType)
       {
         case ExportIdType.Building:

@@ -44,7 +44,7 @@ namespace Welvidor.RevitAPI.Parameter
       Autodesk.Revit.DB.Definition def = p.Definition;
       var builtInDef = (Autodesk.Revit.DB.InternalDefinition) def;
       var builtInParam = builtInDef.BuiltInParameter;
-      return (long) builtInParam != -1;
+      return builtInParam != Autodesk.Revit.DB.BuiltInParameter.INVALID;
     }
 
     /// <summary>

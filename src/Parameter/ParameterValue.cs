@@ -274,8 +274,7 @@ namespace Welvidor.RevitAPI.Parameter
         return false;
       }
 
-      ParameterValue po = (ParameterValue) o;
-      return Equals(po);
+      return Equals((ParameterValue) o);
     }
 
     public bool IsAlmostEqual(ParameterValue o)

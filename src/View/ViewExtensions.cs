@@ -30,9 +30,9 @@ namespace Welvidor.RevitAPI.View
 
             // Compute rotation along view direction vector
             var topRightLength = Math.Sqrt(Math.Pow(screenPt.X - screenView.Left, 2) + Math.Pow(screenPt.Y - screenView.Bottom, 2));
-            var rightCos = Math.Acos(Math.Abs(screenPt.X - screenView.Left) / topRightLength);
+            var rotationAngle = Math.Acos(Math.Abs(screenPt.X - screenView.Left) / topRightLength);
             var rightNormalized = Transform
-                .CreateRotationAtPoint(viewDirection, rightCos, pt1)
+                .CreateRotationAtPoint(viewDirection, rotationAngle, pt1)
                 .OfVector(rightDirection)
                 .Normalize();
 
@@ -41,15 +41,14 @@ namespace Welvidor.RevitAPI.View
             var dy = 1.0 * Math.Abs(screenPt.Y - screenView.Bottom) / Math.Abs(screenView.Top - screenView.Bottom);
 
             // Compute atan of angle built on vertical and horizontal screen lines
-            var rightTopTan = Math.Atan(1.0 * Math.Abs(screenView.Top - screenView.Bottom) / Math.Abs(screenView.Right - screenView.Left));
-            var scaleX = Math.Abs(viewWidthOnScreenInFeet * Math.Cos(rightTopTan));
-            var scaleY = Math.Abs(viewWidthOnScreenInFeet * Math.Sin(rightTopTan));
+            var rightTopAngle = Math.Atan(1.0 * Math.Abs(screenView.Top - screenView.Bottom) / Math.Abs(screenView.Right - screenView.Left));
+            var scaleX = Math.Abs(viewWidthOnScreenInFeet * Math.Cos(rightTopAngle));
+            var scaleY = Math.Abs(viewWidthOnScreenInFeet * Math.Sin(rightTopAngle));
 
             // Calculate length of vector
             var vectorLength = Math.Sqrt(Math.Pow(scaleX * dx, 2) + Math.Pow(scaleY * dy, 2));
-            var result = pt1 + rightNormalized * vectorLength;
 
-            return result;
+            return pt1 + rightNormalized * vectorLength;
         }
         /// <summary>
         /// Calculates the 2D screen coordinate for a given 3D model point.
@@ -82,9 +81,9 @@ namespace Welvidor.RevitAPI.View
 
             var screenView = uiView.GetWindowRectangle();
             // Compute atan of angle built on vertical and horizontal screen lines
-            var rightTopTan = Math.Atan(1.0 * Math.Abs(screenView.Top - screenView.Bottom) / Math.Abs(screenView.Right - screenView.Left));
-            var scaleX = Math.Abs(viewWidthOnScreenInFeet * Math.Cos(rightTopTan));
-            var scaleY = Math.Abs(viewWidthOnScreenInFeet * Math.Sin(rightTopTan));
+            var rightTopAngle = Math.Atan(1.0 * Math.Abs(screenView.Top - screenView.Bottom) / Math.Abs(screenView.Right - screenView.Left));
+            var scaleX = Math.Abs(viewWidthOnScreenInFeet * Math.Cos(rightTopAngle));
+            var scaleY = Math.Abs(viewWidthOnScreenInFeet * Math.Sin(rightTopAngle));
 
             // Compute ratios along x and y scales
             var ratioDx = width1 / scaleX;
@@ -120,8 +119,7 @@ namespace Welvidor.RevitAPI.View
                 plane = Plane.CreateByOriginAndBasis(origin, right, up);
             }
 
-            var sketchPlane = SketchPlane.Create(view.Document, plane);
-            view.SketchPlane = sketchPlane;
+            view.SketchPlane = SketchPlane.Create(view.Document, plane);
         }
 
         /// <summary>
@@ -133,9 +131,9 @@ namespace Welvidor.RevitAPI.View
         public static bool NotControlledByTemplate(this Autodesk.Revit.DB.View view)
         {
             var viewTemplateId = view.ViewTemplateId;
-            var b = false;
+            var notControlled = false;
 
-            if (viewTemplateId.IntegerValue != -1)
+            if (viewTemplateId.IntegerValue != ElementId.InvalidElementId.IntegerValue)
             {
                 var viewTemplateItem = view.Document.GetElement(viewTemplateId) as Autodesk.Revit.DB.View;
                 var nonControlledByTemplate = viewTemplateItem.GetNonControlledTemplateParameterIds();
@@ -143,14 +141,14 @@ namespace Welvidor.RevitAPI.View
                 foreach (var item in nonControlledByTemplate)
                     if (item.IntegerValue == -1006961)
                     {
-                        b = true;
+                        notControlled = true;
                         break;
                     }
             }
             else
-                b = true;
+                notControlled = true;
 
-            return b;
+            return notControlled;
         }
 
         /// <summary>
